@@ -1,0 +1,7 @@
+using fertilizer.debug;
+using UnityEngine;
+using Log = fertilizer.debug.Log;
+
+namespace Belvalio
+{
+}

@@ -1,0 +1,10 @@
+namespace Belvalio
+{
+	/// <summary>
+	/// Lets an element recompute its size on demand.
+	/// </summary>
+	public interface IAutoElementSize
+	{
+		void Refresh ();
+	}
+}

@@ -1,0 +1,12 @@
+namespace Belvalio
+{
+	/// <summary>
+	/// Counts open dialogs.
+	/// </summary>
+	public interface IDialogCounter
+	{
+		int DialogCount { get; }
+
+		bool IsAnyDialogOpen ();
+	}
+}

@@ -1,0 +1,9 @@
+namespace Belvalio {
+  public interface IHeckleLevel : IPlayerSkillLevel {
+    /// <summary>
+    /// How much the countdown goes up, plus any extra increases.
+    /// </summary>
+    int CountdownIncrease { get; }
+    int ExtraIncreases { get; }
+  }
+}

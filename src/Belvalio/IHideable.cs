@@ -1,0 +1,8 @@
+namespace Belvalio {
+  public interface IHideable {
+    /// <summary>
+    /// Hides the object.
+    /// </summary>
+    void Hide();
+  }
+}

@@ -1,0 +1,13 @@
+using fertilizer;
+
+namespace Belvalio
+{
+    /// <summary>
+    /// Occupant effects plus the monster's attack effects.
+    /// </summary>
+    public interface IMonsterEffects : IOccupantEffects
+    {
+        IEffect AttackEffect { get; }
+        IEffect AttackSupportEffect { get; }
+    }
+}

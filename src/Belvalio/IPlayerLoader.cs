@@ -1,0 +1,10 @@
+namespace Belvalio
+{
+    /// <summary>
+    /// Loads the player data.
+    /// </summary>
+    public interface IPlayerLoader
+    {
+        void Load();
+    }
+}

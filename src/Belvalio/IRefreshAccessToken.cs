@@ -1,0 +1,10 @@
+namespace Belvalio
+{
+    /// <summary>
+    /// Refreshes the access token.
+    /// </summary>
+    public interface IRefreshAccessToken
+    {
+        void Refresh ();
+    }
+}

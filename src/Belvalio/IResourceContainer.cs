@@ -1,0 +1,30 @@
+using fertilizer.unity;
+using strange.extensions.mediation.api;
+using TouchScript;
+using UnityEngine;
+using TouchScript.Gestures;
+using UnityEngine.UI;
+using UnityEngine.Events;
+
+namespace Belvalio
+{
+    /// <summary>
+    /// HUD container for resources such as gold and diamonds.
+    /// </summary>
+    public interface IResourceContainer : IComponent, IHideable, IView
+    {
+        GameResources Resources { get; set; }
+        Button HardCurrencyShopButton { get; }
+
+        ISingleResource Diamonds { get; }
+        ISingleResource Gold { get; }
+        /// <summary>
+        /// Container for the given resource type.
+        /// </summary>
+        ISingleResource ContainerFor(ResourceType resource);
+        /// <summary>
+        /// False disables interaction with all resource displays.
+        /// </summary>
+        bool Interactable { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Belvalio
+{
+    /// <summary>
+    /// Skill that stuns targets after a delay.
+    /// </summary>
+    public interface IScreech : IGridTargetingSkill, IPlayerSkill
+    {
+        float ScreechDelay { get; }
+    }
+}

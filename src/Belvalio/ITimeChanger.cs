@@ -1,0 +1,11 @@
+namespace Belvalio
+{
+    /// <summary>
+    /// Controls game time scale.
+    /// </summary>
+    public interface ITimeChanger
+    {
+        float TimeScale { get; set; }
+
+    }
+}

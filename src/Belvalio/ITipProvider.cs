@@ -1,0 +1,11 @@
+namespace Belvalio
+{
+    /// <summary>
+    /// Tip for a level.
+    /// </summary>
+    public interface ITipProvider
+    {
+        string Get (int level);
+    }
+
+}
