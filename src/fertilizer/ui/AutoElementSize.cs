@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using fertilizer.debug;
@@ -97,6 +98,16 @@ namespace fertilizer.ui
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// The source is the first layout element on this object other than the LayoutElement,
+        /// which is the target.
+        /// </summary>
+        private void getComponents(out ILayoutElement source, out LayoutElement target)
+        {
+            source = GetComponents<ILayoutElement>().FirstOrDefault(e => !(e is LayoutElement));
+            target = GetComponent<LayoutElement>();
         }
     }
 }

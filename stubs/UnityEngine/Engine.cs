@@ -1,0 +1,290 @@
+// Stand-in for the engine's services and small components (UnityEngine): Time on the host's
+// fixed frame step, Application, Resources through the host's registry, Debug into the host's
+// log, Gizmos (draws nothing), the particle system (simulated each frame, drawn never), 2D
+// colliders (sizes only, no physics) and the attributes that scripts put on their members.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+    public static class Time
+    {
+        private static float scale = 1;
+
+        public static float time { get; private set; }
+        public static float deltaTime { get; private set; }
+        public static float unscaledTime { get; private set; }
+        public static float unscaledDeltaTime { get; private set; }
+        public static int frameCount { get; private set; }
+
+        public static float realtimeSinceStartup
+        {
+            get { return unscaledTime; }
+        }
+
+        public static float timeScale
+        {
+            get { return scale; }
+            set { scale = value; }
+        }
+
+        internal static void advance(float step)
+        {
+            frameCount++;
+            unscaledDeltaTime = step;
+            unscaledTime += step;
+            deltaTime = step * scale;
+            time += deltaTime;
+        }
+
+        internal static void reset()
+        {
+            time = deltaTime = unscaledTime = unscaledDeltaTime = 0;
+            frameCount = 0;
+            scale = 1;
+        }
+    }
+
+    public static class Application
+    {
+        public static bool isEditor
+        {
+            get { return false; }
+        }
+
+        public static bool isPlaying
+        {
+            get { return true; }
+        }
+    }
+
+    public static class Resources
+    {
+        public static Object Load(string path)
+        {
+            return EngineHost.LoadResource(path);
+        }
+
+        public static T Load<T>(string path) where T : Object
+        {
+            return EngineHost.LoadResource(path) as T;
+        }
+
+        public static Object Load(string path, Type systemTypeInstance)
+        {
+            var asset = EngineHost.LoadResource(path);
+            return systemTypeInstance.IsInstanceOfType(asset) ? asset : null;
+        }
+
+        /// <summary>Forgets the loaded asset; the next Load makes it anew.</summary>
+        public static void UnloadAsset(Object assetToUnload)
+        {
+            EngineHost.UnloadResource(assetToUnload);
+        }
+    }
+
+    public static class Debug
+    {
+        public static void Log(object message)
+        {
+            EngineHost.Write(Convert.ToString(message));
+        }
+
+        public static void LogFormat(string format, params object[] args)
+        {
+            Log(string.Format(format, args));
+        }
+
+        public static void LogWarning(object message)
+        {
+            EngineHost.Write("Warning: " + message);
+        }
+
+        public static void LogWarningFormat(string format, params object[] args)
+        {
+            LogWarning(string.Format(format, args));
+        }
+
+        public static void LogError(object message)
+        {
+            EngineHost.Write("Error: " + message);
+        }
+
+        public static void LogErrorFormat(string format, params object[] args)
+        {
+            LogError(string.Format(format, args));
+        }
+
+        public static void LogException(Exception exception)
+        {
+            EngineHost.LogException(exception);
+        }
+    }
+
+    public static class Gizmos
+    {
+        public static Color color { get; set; }
+
+        public static void DrawSphere(Vector3 center, float radius)
+        {
+        }
+    }
+
+    /// <summary>Particles move by their velocity each frame and die after their lifetime; nothing is drawn.</summary>
+    public sealed class ParticleSystem : Component
+    {
+        [SerializeField] private int maximum = 1000;
+        [SerializeField] private float speed = 5;
+        [SerializeField] private float lifetime = 5;
+        private readonly List<Particle> particles = new List<Particle>();
+
+        public struct Particle
+        {
+            public Vector3 position;
+            public Vector3 velocity;
+            public float remainingLifetime;
+            public float startLifetime;
+        }
+
+        public int maxParticles
+        {
+            get { return maximum; }
+            set { maximum = value; }
+        }
+
+        public float startSpeed
+        {
+            get { return speed; }
+            set { speed = value; }
+        }
+
+        public float startLifetime
+        {
+            get { return lifetime; }
+            set { lifetime = value; }
+        }
+
+        public int particleCount
+        {
+            get { return particles.Count; }
+        }
+
+        /// <summary>Emits from the system's position in random directions at startSpeed.</summary>
+        public void Emit(int count)
+        {
+            for (var i = 0; i < count && particles.Count < maximum; i++)
+            {
+                var angle = Random.Range(0f, 2 * Mathf.PI);
+                var direction = new Vector3((float)Math.Cos(angle), (float)Math.Sin(angle), 0);
+                particles.Add(new Particle { position = transform.position, velocity = direction * speed, remainingLifetime = lifetime, startLifetime = lifetime });
+            }
+        }
+
+        public int GetParticles(Particle[] target)
+        {
+            var count = Math.Min(target.Length, particles.Count);
+            particles.CopyTo(0, target, 0, count);
+            return count;
+        }
+
+        public void SetParticles(Particle[] source, int size)
+        {
+            particles.Clear();
+            particles.AddRange(source.Take(Math.Min(size, maximum)));
+        }
+
+        public void Clear()
+        {
+            particles.Clear();
+        }
+
+        internal void simulate(float deltaTime)
+        {
+            for (var i = particles.Count - 1; i >= 0; i--)
+            {
+                var particle = particles[i];
+                particle.position += particle.velocity * deltaTime;
+                particle.remainingLifetime -= deltaTime;
+                if (particle.remainingLifetime <= 0)
+                {
+                    particles.RemoveAt(i);
+                }
+                else
+                {
+                    particles[i] = particle;
+                }
+            }
+        }
+    }
+
+    public class Collider2D : Behaviour
+    {
+    }
+
+    public sealed class CircleCollider2D : Collider2D
+    {
+        [SerializeField] private float circleRadius = 0.5f;
+
+        public float radius
+        {
+            get { return circleRadius; }
+            set { circleRadius = value; }
+        }
+    }
+
+    public sealed class BoxCollider2D : Collider2D
+    {
+        [SerializeField] private Vector2 boxSize = Vector2.one;
+
+        public Vector2 size
+        {
+            get { return boxSize; }
+            set { boxSize = value; }
+        }
+    }
+
+    public class Sprite : Object
+    {
+    }
+
+    [AttributeUsage(AttributeTargets.Field)]
+    public sealed class SerializeField : Attribute
+    {
+    }
+
+    [AttributeUsage(AttributeTargets.Field)]
+    public class HeaderAttribute : Attribute
+    {
+        public readonly string header;
+
+        public HeaderAttribute(string header)
+        {
+            this.header = header;
+        }
+    }
+
+    [AttributeUsage(AttributeTargets.Method)]
+    public sealed class ContextMenu : Attribute
+    {
+        public ContextMenu(string itemName)
+        {
+        }
+    }
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class ExecuteInEditMode : Attribute
+    {
+    }
+}
+
+namespace UnityEngine.Serialization
+{
+    [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
+    public class FormerlySerializedAsAttribute : Attribute
+    {
+        public FormerlySerializedAsAttribute(string oldName)
+        {
+        }
+    }
+}
