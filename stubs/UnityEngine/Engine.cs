@@ -82,6 +82,33 @@ namespace UnityEngine
         {
             EngineHost.UnloadResource(assetToUnload);
         }
+
+        /// <summary>Nothing is held that no one uses, so it is done at once.</summary>
+        public static AsyncOperation UnloadUnusedAssets()
+        {
+            return new AsyncOperation();
+        }
+    }
+
+    public class AsyncOperation : YieldInstruction
+    {
+        public bool isDone
+        {
+            get { return true; }
+        }
+    }
+
+    public class AssetBundleRequest : AsyncOperation
+    {
+        public Object asset { get; internal set; }
+    }
+
+    public struct Hash128
+    {
+        public uint u32_0;
+        public uint u32_1;
+        public uint u32_2;
+        public uint u32_3;
     }
 
     public static class Debug

@@ -1,5 +1,4 @@
 using UnityEngine;
-using strange.extensions.pool.api;
 using strange.extensions.mediation.api;
 using strange.extensions.mediation.impl;
 using fertilizer.strange;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using strange.extensions.promise.api;
-using strange.extensions.pool.api;
 using fertilizer.util;
 
 namespace fertilizer.io {
