@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using strange.extensions.signal.api;
 using UnityEngine;
 
 namespace Example
@@ -52,18 +54,39 @@ namespace Example
                 {
                     found = EngineHost.Hold(name);
                 }
+                else if (verb == "dispatch")
+                {
+                    found = dispatch(name);
+                }
                 else
                 {
-                    output.WriteLine("unknown command: " + verb + " (click NAME, hold NAME)");
+                    output.WriteLine("unknown command: " + verb + " (click NAME, hold NAME, dispatch SIGNAL)");
                     continue;
                 }
                 if (!found)
                 {
-                    output.WriteLine("nothing active to tap named " + name);
+                    output.WriteLine("nothing named " + name);
                 }
                 EngineHost.Settle();
                 Print(output);
             }
+        }
+
+        /// <summary>
+        /// Dispatches a signal of the running context by its class name, with empty values: for
+        /// trying what the game's parts outside the build would dispatch.
+        /// </summary>
+        private static bool dispatch(string signalName)
+        {
+            var type = typeof(Dicemonsters.GameContext).Assembly.GetTypes()
+                .FirstOrDefault(t => t.Name == signalName && typeof(IBaseSignal).IsAssignableFrom(t));
+            if (type == null)
+            {
+                return false;
+            }
+            var signal = (IBaseSignal)fertilizer.context.GameContextView.ActiveSceneContext.injectionBinder.GetInstance(type);
+            signal.Dispatch(signal.GetTypes().Select(t => t.IsValueType ? Activator.CreateInstance(t) : null).ToArray());
+            return true;
         }
 
         /// <summary>The visible texts as "path: text", then the log.</summary>

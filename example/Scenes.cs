@@ -1,23 +1,52 @@
+using Belvalio;
 using Dicemonsters;
 using UnityEngine;
+using UnityEngine.UI;
 
 namespace Example
 {
     /// <summary>
-    /// The scenes and prefabs, each built as its scene or prefab file would hold it.
+    /// The scenes and prefabs, each built as its scene or prefab file would hold it; art is a
+    /// blank placeholder.
     /// </summary>
     public static class Scenes
     {
         public static void Register()
         {
             EngineHost.RegisterScene(Program.FirstScene, meta);
+            EngineHost.RegisterResource("Dialogs/RateDialog", () => dialog<RateDialog>("RateDialog", "Rate us", "Enjoying the game? Rate it in the store.", "Rate"));
+            EngineHost.RegisterResource("Dialogs/ForceUpdateDialog", () => dialog<ForceUpdateDialog>("ForceUpdateDialog", "Update", "A new version is out. Update to keep playing.", "Update"));
+            EngineHost.RegisterResource("Dialogs/FirstPurchaseDialog", () => dialog<FirstPurchaseDialog>("FirstPurchaseDialog", "Special offer", "Your first purchase comes with a bonus.", "Buy"));
         }
 
         /// <summary>The first scene: the game's context view, then the meta screen's canvas.</summary>
         private static void meta()
         {
-            new GameObject("MetaContext").AddComponent<MainContextView>();
-            canvas("MetaUICanvas");
+            var context = new GameObject("MetaContext").AddComponent<MainContextView>();
+            var canvas = Scenes.canvas("MetaUICanvas");
+            child(canvas, "BackgroundDimming").AddComponent<BackgroundDimming>();
+            EngineHost.SetSerialized(context, "dialogLayer", child(canvas, "Dialogs").transform);
+        }
+
+        private static GameObject dialog<D>(string name, string title, string body, string bottom) where D : Dialog
+        {
+            var root = child(null, name);
+            root.AddComponent<Canvas>();
+            root.AddComponent<CanvasGroup>();
+            var view = root.AddComponent<D>();
+            var frame = child(root, "Frame");
+            var parts = frame.AddComponent<DialogBase>();
+            EngineHost.SetSerialized(parts, "frame", frame.AddComponent<Image>());
+            EngineHost.SetSerialized(parts, "titleText", text(frame, "Title", title));
+            text(frame, "Body", body);
+            var bottomButton = child(frame, "BottomButton");
+            EngineHost.SetSerialized(parts, "bottomButton", bottomButton.AddComponent<Button>());
+            EngineHost.SetSerialized(parts, "bottomButtonText", text(bottomButton, "Label", bottom));
+            var close = child(frame, "CloseButton").AddComponent<Button>();
+            EngineHost.SetSerialized(parts, "closeButton", close);
+            EngineHost.SetSerialized(view, "dialogBase", parts);
+            EngineHost.SetSerialized(view, "closeDialogButton", close);
+            return root;
         }
 
         public static GameObject canvas(string name)
@@ -32,8 +61,18 @@ namespace Example
         {
             var child = new GameObject(name);
             child.AddComponent<RectTransform>();
-            child.transform.SetParent(parent.transform, false);
+            if (parent != null)
+            {
+                child.transform.SetParent(parent.transform, false);
+            }
             return child;
+        }
+
+        public static Text text(GameObject parent, string name, string shown)
+        {
+            var text = child(parent, name).AddComponent<Text>();
+            text.text = shown;
+            return text;
         }
     }
 }

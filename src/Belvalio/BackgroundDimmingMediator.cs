@@ -1,4 +1,3 @@
-using judo;
 
 namespace Belvalio
 {

@@ -6,7 +6,7 @@ using fertilizer.io;
 using strange.extensions.promise.api;
 
 namespace Belvalio {
-	public interface IFirstPurchaseDialog : IShopDialog, IDirectOpenDialog
+	public interface IFirstPurchaseDialog : IShopDialogView, IDirectOpenDialog
 	{
 		/// <summary>
 		/// This overload sits beside the parameterless DirectOpen inherited from IDirectOpenDialog.

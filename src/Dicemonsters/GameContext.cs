@@ -1,6 +1,8 @@
 using strange.extensions.context.impl;
+using Belvalio;
 using fertilizer.context;
 using fertilizer.io;
+using fertilizer.payments;
 
 namespace Dicemonsters
 {
@@ -10,9 +12,9 @@ namespace Dicemonsters
     /// </summary>
     public class GameContext : SignalContext
     {
-        private readonly GameContextView view;
+        private readonly MainContextView view;
 
-        public GameContext(GameContextView view) : base(view)
+        public GameContext(MainContextView view) : base(view)
         {
             this.view = view;
         }
@@ -25,6 +27,31 @@ namespace Dicemonsters
             injectionBinder.Bind<ICoroutineStarter>().ToValue(view.CoroutineStarter).CrossContext();
 
             commandBinder.Bind<BindSceneSignal>().To<BindSceneCommand>();
+
+            mapDialogs();
+        }
+
+        private void mapDialogs()
+        {
+            injectionBinder.Bind<IDialogStack>().To<DialogStack>().ToSingleton().CrossContext();
+            injectionBinder.Bind<BackgroundDimmingSignal>().ToSingleton().CrossContext();
+            var dialogs = new DialogBinder { Layer = view.DialogLayer };
+            injectionBinder.Bind<DialogBinder>().ToValue(dialogs).CrossContext();
+            injectionBinder.Bind<UnityStoreListener>().ToSingleton().CrossContext();
+            injectionBinder.Bind<IStore>().To<UnityStore>().ToSingleton().CrossContext();
+            mediationBinder.Bind<BackgroundDimming>().To<BackgroundDimmingMediator>();
+
+            dialogs.Bind<IRateDialog>("Dialogs/RateDialog");
+            commandBinder.Bind<RateDialogSignal>().To<RateDialogCommand>();
+            mediationBinder.Bind<RateDialog>().To<DialogMediator<RateDialog>>();
+
+            dialogs.Bind<IForceUpdateDialog>("Dialogs/ForceUpdateDialog");
+            commandBinder.Bind<ForceUpdateDialogSignal>().To<ForceUpdateDialogCommand>();
+            mediationBinder.Bind<ForceUpdateDialog>().To<DialogMediator<ForceUpdateDialog>>();
+
+            dialogs.Bind<IFirstPurchaseDialog>("Dialogs/FirstPurchaseDialog");
+            commandBinder.Bind<FirstPurchaseDialogSignal>().To<FirstPurchaseDialogCommand>();
+            mediationBinder.Bind<FirstPurchaseDialog>().To<DialogMediator<FirstPurchaseDialog>>();
         }
     }
 }

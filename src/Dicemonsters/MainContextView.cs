@@ -9,6 +9,16 @@ namespace Dicemonsters
     /// </summary>
     public class MainContextView : GameContextView
     {
+        [SerializeField] private Transform dialogLayer;
+
+        /// <summary>
+        /// Where the dialogs are made.
+        /// </summary>
+        public Transform DialogLayer
+        {
+            get { return dialogLayer; }
+        }
+
         private void Awake()
         {
             DontDestroyOnLoad(gameObject);

@@ -150,6 +150,24 @@ namespace UnityEngine
 
         public static Quaternion Euler(Vector3 euler) { return Euler(euler.x, euler.y, euler.z); }
 
+        /// <summary>The shortest rotation that turns from into to.</summary>
+        public static Quaternion FromToRotation(Vector3 from, Vector3 to)
+        {
+            from = from.normalized;
+            to = to.normalized;
+            var dot = Vector3.Dot(from, to);
+            if (dot > 0.99999f)
+            {
+                return identity;
+            }
+            var axis = Vector3.Cross(from, to);
+            if (axis.magnitude < 1e-6f)
+            {
+                axis = Vector3.Cross(from, Math.Abs(from.x) < 0.9f ? new Vector3(1, 0, 0) : Vector3.up);
+            }
+            return AngleAxis((float)Math.Acos(Mathf.Clamp(dot, -1, 1)) * Mathf.Rad2Deg, axis);
+        }
+
         public static Quaternion Inverse(Quaternion q) { return new Quaternion(-q.x, -q.y, -q.z, q.w); }
 
         public Vector3 eulerAngles

@@ -81,7 +81,7 @@ namespace UnityEngine
 
         public static T FindObjectOfType<T>() where T : Object
         {
-            return EngineHost.LiveComponents().OfType<T>().FirstOrDefault();
+            return EngineHost.LiveComponents().Where(c => c.gameObject.activeInHierarchy).OfType<T>().FirstOrDefault();
         }
 
         public static bool operator ==(Object a, Object b)
@@ -442,6 +442,12 @@ namespace UnityEngine
         }
     }
 
+    public enum Space
+    {
+        World,
+        Self
+    }
+
     public class YieldInstruction
     {
     }
@@ -626,6 +632,42 @@ namespace UnityEngine
         private static Vector3 divide(Vector3 a, Vector3 b)
         {
             return new Vector3(b.x != 0 ? a.x / b.x : 0, b.y != 0 ? a.y / b.y : 0, b.z != 0 ? a.z / b.z : 0);
+        }
+
+        public Vector3 forward
+        {
+            get { return rotation * Vector3.forward; }
+            set { rotation = Quaternion.FromToRotation(Vector3.forward, value); }
+        }
+
+        public Vector3 up
+        {
+            get { return rotation * Vector3.up; }
+            set { rotation = Quaternion.FromToRotation(Vector3.up, value); }
+        }
+
+        public void Rotate(Vector3 eulers, Space relativeTo = Space.Self)
+        {
+            var turn = Quaternion.Euler(eulers);
+            if (relativeTo == Space.Self)
+            {
+                localRotation = localRotation * turn;
+            }
+            else
+            {
+                rotation = turn * rotation;
+            }
+        }
+
+        public void Rotate(Vector3 axis, float angle, Space relativeTo = Space.Self)
+        {
+            var turn = Quaternion.AngleAxis(angle, axis);
+            rotation = relativeTo == Space.Self ? rotation * turn : turn * rotation;
+        }
+
+        public void LookAt(Vector3 worldPosition)
+        {
+            forward = worldPosition - position;
         }
 
         public int childCount

@@ -12,7 +12,7 @@ namespace fertilizer.payments {
 		/// Completion is reported through the promise rather than a return value, so callers must
 		/// wait on it for the receipt.
 		/// </summary>
-		void Purchase(Product product, string userData, strange.extensions.promise.api.IPromise<Receipt> promise);
+		void Purchase(Product product, string userData, global::strange.extensions.promise.api.IPromise<Receipt> promise);
 	}
 
 	/// <summary>
