@@ -1,5 +1,4 @@
 using fertilizer.util;
-using fertilizer.util.generic;
 using Pathfinding.Serialization.JsonFx;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,11 @@ using strange.extensions.context.impl;
 using Belvalio;
 using fertilizer.context;
 using fertilizer.io;
+using fertilizer.analytics;
 using fertilizer.payments;
+using fertilizer.sync;
+using strange.extensions.promise.api;
+using strange.extensions.promise.impl;
 
 namespace Dicemonsters
 {
@@ -28,7 +32,26 @@ namespace Dicemonsters
 
             commandBinder.Bind<BindSceneSignal>().To<BindSceneCommand>();
 
+            mapPlayer();
             mapDialogs();
+        }
+
+        /// <summary>
+        /// The player's saved data, loaded now, the language pack and the analytics.
+        /// </summary>
+        private void mapPlayer()
+        {
+            var player = new FileSyncable<Player>("player");
+            player.Load();
+            injectionBinder.Bind<ISyncable<Player>>().ToValue(player).CrossContext();
+            var syncable = new Promise<ISyncable<Player>>();
+            syncable.Dispatch(player);
+            injectionBinder.Bind<IPromise<ISyncable<Player>>>().ToValue(syncable).CrossContext();
+            var data = new Promise<Player>();
+            data.Dispatch(player.Data);
+            injectionBinder.Bind<IPromise<Player>>().ToValue(data).CrossContext();
+            injectionBinder.Bind<ILang>().ToValue(EnglishLang.Load()).CrossContext();
+            injectionBinder.Bind<IAnalytics>().To<Analytics>().ToSingleton().CrossContext();
         }
 
         private void mapDialogs()

@@ -57,6 +57,12 @@ namespace UnityEngine
         {
             get { return true; }
         }
+
+        /// <summary>Where the game keeps its files: EngineHost.PersistentDataPath.</summary>
+        public static string persistentDataPath
+        {
+            get { return EngineHost.PersistentDataPath; }
+        }
     }
 
     public static class Resources
@@ -273,6 +279,16 @@ namespace UnityEngine
 
     public class Sprite : Object
     {
+    }
+
+    public class TextAsset : Object
+    {
+        public TextAsset(string text)
+        {
+            this.text = text;
+        }
+
+        public string text { get; private set; }
     }
 
     [AttributeUsage(AttributeTargets.Field)]

@@ -1,0 +1,112 @@
+using System;
+using System.IO;
+using Belvalio;
+using fertilizer.analytics;
+using fertilizer.context;
+using fertilizer.sync;
+using strange.extensions.injector.api;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    public class PlayerDataTests : EngineTest
+    {
+        public PlayerDataTests()
+        {
+            EngineHost.PersistentDataPath = Path.Combine(Path.GetTempPath(), "dice-game-tests", Guid.NewGuid().ToString());
+        }
+
+        private static IInjectionBinder startProgram()
+        {
+            Example.Program.Start();
+            return GameContextView.ActiveSceneContext.injectionBinder;
+        }
+
+        [Fact]
+        public void ThePlayerSavedIsThePlayerLoadedAtTheNextStart()
+        {
+            var player = startProgram().GetInstance<ISyncable<Player>>();
+            var data = player.Data;
+            data.Dice.Add(new Dice("Fireball", 3, true));
+            data.Resources += new GameResources(5, 2, 10, 1);
+            data.Read("spring", 2, "Claimed");
+            data.EndlessLevel.Start(40, 3);
+            data.EndlessLevel.Play(7);
+            data.EndlessLevel.MonstersKilled = 12;
+            data.EndlessLevel.DiceInUse.Add(new Dice("Fireball", 3, true));
+            data.EndlessLevelBest = new EndlessLevelProgress();
+            data.EndlessLevelBest.Copy(data.EndlessLevel);
+            player.SaveNow();
+
+            var saved = File.ReadAllText(((FileSyncable<Player>)player).FilePath);
+            Assert.Contains("\"levelsPlayed\":[7]", saved);
+            Assert.Contains("\"monstersKilled\":12", saved);
+            Assert.DoesNotContain("Score", saved);
+
+            var loaded = startProgram().GetInstance<ISyncable<Player>>().Data;
+            Assert.NotSame(data, loaded);
+            Assert.Equal(data.EndlessLevel, loaded.EndlessLevel);
+            Assert.Equal(data.EndlessLevelBest, loaded.EndlessLevelBest);
+            Assert.Equal(22, loaded.EndlessLevel.Score);
+            Assert.True(loaded.Find("Fireball").Selected);
+            Assert.Equal(10, loaded.Resources.Gold);
+            Assert.Equal("Claimed", loaded.Messages[0].Action);
+        }
+
+        [Fact]
+        public void AnUnreadableSaveStartsANewPlayerAndReportsTheError()
+        {
+            Directory.CreateDirectory(EngineHost.PersistentDataPath);
+            File.WriteAllText(Path.Combine(EngineHost.PersistentDataPath, "player.json"), "{ broken");
+            var player = new FileSyncable<Player>("player");
+            SyncStatus error = null;
+            player.OnReadError += status => error = status;
+
+            player.Load();
+
+            Assert.Empty(player.Data.Dice);
+            Assert.Equal(SyncState.ERROR_UKNOWN, error.State);
+        }
+
+        [Fact]
+        public void GameResourcesAddSubtractAndCompare()
+        {
+            var held = new GameResources(10, 5, 3, 1);
+            var cost = new GameResources(4, 5, 0, 0);
+
+            Assert.True(held.Has(cost));
+            Assert.False(cost.Has(held));
+            var left = held - cost;
+            Assert.Equal(new[] { 6, 0, 3, 1 }, new[] { left.Basic, left.Rare, left.Gold, left.Diamonds });
+            Assert.Equal(2, (left + new GameResources(1, 1)).Diamonds);
+            Assert.Equal(3, left.GetAmount(ResourceType.Gold));
+            Assert.True(new GameResources().Empty);
+        }
+
+        [Fact]
+        public void TheLanguagePackFormatsItsTextsAndGivesUnknownKeysBack()
+        {
+            var lang = startProgram().GetInstance<ILang>();
+
+            Assert.Equal("You need 4 more energy.", lang.NotEnoughEnergy(4));
+            Assert.Equal("Gives 2 armor and deals 7 damage to attackers.", lang.FireShieldSkillDescription1(2, 7));
+            Assert.Equal("English", lang.LanguageName);
+            Assert.Equal("Claim", lang.Get("ClaimMessageReward"));
+            Assert.Equal("NoSuchKey", lang.Get("NoSuchKey"));
+        }
+
+        [Fact]
+        public void ResourceEventsGoToTheAnalyticsBackend()
+        {
+            var analytics = startProgram().GetInstance<IAnalytics>();
+
+            analytics.Get<RareSinkEvent>().Send(3, 2, ResourceSink.LEVELUP, new Dice("Fireball", 1, false));
+            analytics.Get<BasicSourceEvent>().Send(8, 1, ResourceSource.FORTUNETELLER);
+
+            Assert.Same(analytics.Get<RareSinkEvent>(), analytics.Get<RareSinkEvent>());
+            Assert.Contains("Analytics: ResourceSink {resource=Rare, amount=3, episode=2, sink=LEVELUP, dice=Fireball}", EngineHost.Log);
+            Assert.Contains("Analytics: ResourceSource {resource=Basic, amount=8, episode=1, source=FORTUNETELLER}", EngineHost.Log);
+        }
+    }
+}
