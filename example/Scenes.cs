@@ -24,8 +24,31 @@ namespace Example
         {
             var context = new GameObject("MetaContext").AddComponent<MainContextView>();
             var canvas = Scenes.canvas("MetaUICanvas");
+            resourceBar(canvas);
             child(canvas, "BackgroundDimming").AddComponent<BackgroundDimming>();
             EngineHost.SetSerialized(context, "dialogLayer", child(canvas, "Dialogs").transform);
+        }
+
+        /// <summary>The resource bar: basic, rare, gold and diamonds, each drawing its particles in.</summary>
+        private static void resourceBar(GameObject canvas)
+        {
+            var bar = child(canvas, "ResourceBar");
+            var container = bar.AddComponent<ResourceContainer>();
+            foreach (var name in new[] { "Basic", "Rare", "Gold", "Diamond" })
+            {
+                var item = child(bar, name);
+                var resource = item.AddComponent<SingleResource>();
+                EngineHost.SetSerialized(resource, "amountText", text(item, "Amount", "0"));
+                var attractor = item.AddComponent<fertilizer.unity.ParticleAttractor>();
+                EngineHost.SetSerialized(attractor, "acceleration", 1.05f);
+                EngineHost.SetSerialized(attractor, "turnSpeed", 20f);
+                EngineHost.SetSerialized(attractor, "catchDistance", 20f);
+                EngineHost.SetSerialized(resource, "particleAttractor", attractor);
+                var particles = child(item, "Particles").AddComponent<ParticleSystem>();
+                particles.startSpeed = 300;
+                EngineHost.SetSerialized(resource, "particles", particles);
+                EngineHost.SetSerialized(container, name == "Diamond" ? "diamonds" : name.ToLower(), resource);
+            }
         }
 
         private static GameObject dialog<D>(string name, string title, string body, string bottom) where D : Dialog

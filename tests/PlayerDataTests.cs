@@ -70,6 +70,25 @@ namespace Tests
         }
 
         [Fact]
+        public void TheResourceBarShowsThePlayersResourcesAndDrawsWonOnesIn()
+        {
+            new FileSyncable<Player>("player").Initialize(new Player { Resources = new GameResources(1, 2, 30, 4) });
+            var bar = startProgram().GetInstance<IResourceContainer>();
+            Assert.Equal(30, bar.Gold.Amount);
+            Assert.Contains("MetaUICanvas/ResourceBar/Diamond/Amount: 4", EngineHost.VisibleTexts());
+
+            var arrived = false;
+            bar.ContainerFor(ResourceType.Gold).Add(5, new Vector3(0, -600, 0)).Then(() => arrived = true);
+            EngineHost.Frame();
+            Assert.Equal(30, bar.Gold.Amount);
+            EngineHost.Settle();
+
+            Assert.True(arrived);
+            Assert.Equal(35, bar.Gold.Amount);
+            Assert.True(Time.time < 5, "the particles arrived, at " + Time.time);
+        }
+
+        [Fact]
         public void GameResourcesAddSubtractAndCompare()
         {
             var held = new GameResources(10, 5, 3, 1);

@@ -2,7 +2,6 @@ using UnityEngine;
 using fertilizer.unity;
 using strange.extensions.mediation.api;
 using fertilizer.io;
-using fertilizer.extensions;
 using strange.extensions.promise.api;
 using System;
 

@@ -1,8 +1,6 @@
 using fertilizer.unity;
 using strange.extensions.mediation.api;
-using TouchScript;
 using UnityEngine;
-using TouchScript.Gestures;
 using UnityEngine.UI;
 using UnityEngine.Events;
 
@@ -15,6 +13,10 @@ namespace Belvalio
     {
         GameResources Resources { get; set; }
         Button HardCurrencyShopButton { get; }
+
+        ISingleResource Basic { get; }
+
+        ISingleResource Rare { get; }
 
         ISingleResource Diamonds { get; }
         ISingleResource Gold { get; }

@@ -52,6 +52,11 @@ namespace Dicemonsters
             injectionBinder.Bind<IPromise<Player>>().ToValue(data).CrossContext();
             injectionBinder.Bind<ILang>().ToValue(EnglishLang.Load()).CrossContext();
             injectionBinder.Bind<IAnalytics>().To<Analytics>().ToSingleton().CrossContext();
+
+            injectionBinder.Bind<ResourcesChangedSignal>().ToSingleton().CrossContext();
+            injectionBinder.Bind<EnergyChangedSignal>().ToSingleton().CrossContext();
+            mediationBinder.Bind<ResourceContainer>().To<ResourceContainerMediator>();
+            mediationBinder.Bind<SingleResource>().To<SingleResourceMediator>();
         }
 
         private void mapDialogs()

@@ -7,7 +7,7 @@ using fertilizer.util;
 namespace fertilizer.ui
 {
     [ExecuteInEditMode]
-    public partial class AutoElementSize : MonoBehaviour, IAutoElementSize
+    public partial class AutoElementSize : MonoBehaviour, IAutoElementSize, Belvalio.IAutoElementSize
     {
         /// <summary>
         /// Chosen axes copy the source's preferred size plus padding onto the LayoutElement.

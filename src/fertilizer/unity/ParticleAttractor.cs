@@ -12,7 +12,7 @@ namespace fertilizer.unity
     /// <summary>
     /// Steers particles toward this transform and removes each once it comes within catchDistance.
     /// </summary>
-    public class ParticleAttractor : MonoBehaviour, IParticleAttractor
+    public class ParticleAttractor : MonoBehaviour, IParticleAttractor, Belvalio.IParticleAttractor
     {
         [SerializeField] private float acceleration;
         [SerializeField] private float turnSpeed;

@@ -1,0 +1,9 @@
+namespace Belvalio
+{
+	/// <summary>
+	/// Mediates one resource of the resource bar.
+	/// </summary>
+	public class SingleResourceMediator : ViewMediator<SingleResource>
+	{
+	}
+}
