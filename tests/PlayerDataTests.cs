@@ -89,6 +89,26 @@ namespace Tests
         }
 
         [Fact]
+        public void TheSettingsComeFromTheDataFilesWithTheirPriceRules()
+        {
+            var binder = startProgram();
+            var prices = binder.GetInstance<fertilizer.util.Provider<IResourcePriceSettings>>()();
+            IMetaSettings meta = null;
+            binder.GetInstance<strange.extensions.promise.api.IPromise<IMetaSettings>>().Then(m => meta = m);
+            IHardCurrencyPriceSettings packs = null;
+            binder.GetInstance<strange.extensions.promise.api.IPromise<IHardCurrencyPriceSettings>>().Then(p => packs = p);
+
+            var total = prices.CalculateLevelUpCostWithGold(new GameResources(10, 2, 0, 0), 20, new GameResources(4, 1, 0, 0), new GameResources(6, 1, 0, 0));
+            Assert.Equal(new[] { 6, 1, 65, 0 }, new[] { total.Basic, total.Rare, total.Gold, total.Diamonds });
+            Assert.Equal(8, prices.EnergyFillPrice);
+            Assert.Equal(5, meta.EventsLevel);
+            Assert.Equal("diamonds_large", packs.FindSuitableDiamondPack(60).IngameIapid);
+            Assert.Equal("diamonds_small", packs.FindSuitableDiamondPack(10).IngameIapid);
+            Assert.Equal("diamonds_large", packs.FindSuitableDiamondPack(1000).IngameIapid);
+            Assert.Equal(500, packs.DirectPurchaseGoldPack.Gold);
+        }
+
+        [Fact]
         public void GameResourcesAddSubtractAndCompare()
         {
             var held = new GameResources(10, 5, 3, 1);

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using fertilizer.payments;
+using UnityEngine.Purchasing;
 
 namespace Belvalio {
   /**
@@ -9,6 +10,8 @@ namespace Belvalio {
     List<IHardCurrencyPack> AllCurrencyPacks { get; }
     IHardCurrencyPack DirectPurchaseDiamondPack { get; }
     IHardCurrencyPack LargestDiamondPack { get; }
+
+    IHardCurrencyPack DirectPurchaseGoldPack { get; }
     /// <summary>
     /// Links in-game ids to store ids.
     /// </summary>

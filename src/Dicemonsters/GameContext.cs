@@ -5,6 +5,9 @@ using fertilizer.io;
 using fertilizer.analytics;
 using fertilizer.payments;
 using fertilizer.sync;
+using fertilizer.util;
+using LitJson;
+using UnityEngine;
 using strange.extensions.promise.api;
 using strange.extensions.promise.impl;
 
@@ -17,6 +20,7 @@ namespace Dicemonsters
     public class GameContext : SignalContext
     {
         private readonly MainContextView view;
+        private HardCurrencyPriceSettings hardCurrency;
 
         public GameContext(MainContextView view) : base(view)
         {
@@ -33,7 +37,33 @@ namespace Dicemonsters
             commandBinder.Bind<BindSceneSignal>().To<BindSceneCommand>();
 
             mapPlayer();
+            mapSettings();
             mapDialogs();
+        }
+
+        private static IPromise<T> resolved<T>(T value)
+        {
+            var promise = new Promise<T>();
+            promise.Dispatch(value);
+            return promise;
+        }
+
+        private static JsonData data(string path)
+        {
+            return JsonMapper.ToObject(Resources.Load<TextAsset>(path).text);
+        }
+
+        /// <summary>
+        /// The game's settings, from its data files.
+        /// </summary>
+        private void mapSettings()
+        {
+            IMetaSettings meta = new MetaSettings(data("Settings/Meta"));
+            injectionBinder.Bind<IPromise<IMetaSettings>>().ToValue(resolved(meta)).CrossContext();
+            IResourcePriceSettings prices = new ResourcePriceSettings(data("Settings/Prices"));
+            injectionBinder.Bind<Provider<IResourcePriceSettings>>().ToValue((Provider<IResourcePriceSettings>)(() => prices)).CrossContext();
+            hardCurrency = new HardCurrencyPriceSettings(data("Settings/HardCurrency"));
+            injectionBinder.Bind<IPromise<IHardCurrencyPriceSettings>>().ToValue(resolved<IHardCurrencyPriceSettings>(hardCurrency)).CrossContext();
         }
 
         /// <summary>
@@ -44,12 +74,8 @@ namespace Dicemonsters
             var player = new FileSyncable<Player>("player");
             player.Load();
             injectionBinder.Bind<ISyncable<Player>>().ToValue(player).CrossContext();
-            var syncable = new Promise<ISyncable<Player>>();
-            syncable.Dispatch(player);
-            injectionBinder.Bind<IPromise<ISyncable<Player>>>().ToValue(syncable).CrossContext();
-            var data = new Promise<Player>();
-            data.Dispatch(player.Data);
-            injectionBinder.Bind<IPromise<Player>>().ToValue(data).CrossContext();
+            injectionBinder.Bind<IPromise<ISyncable<Player>>>().ToValue(resolved<ISyncable<Player>>(player)).CrossContext();
+            injectionBinder.Bind<IPromise<Player>>().ToValue(resolved(player.Data)).CrossContext();
             injectionBinder.Bind<ILang>().ToValue(EnglishLang.Load()).CrossContext();
             injectionBinder.Bind<IAnalytics>().To<Analytics>().ToSingleton().CrossContext();
 
@@ -67,6 +93,7 @@ namespace Dicemonsters
             injectionBinder.Bind<DialogBinder>().ToValue(dialogs).CrossContext();
             injectionBinder.Bind<UnityStoreListener>().ToSingleton().CrossContext();
             injectionBinder.Bind<IStore>().To<UnityStore>().ToSingleton().CrossContext();
+            injectionBinder.GetInstance<IStore>().Init(hardCurrency.Iapids);
             mediationBinder.Bind<BackgroundDimming>().To<BackgroundDimmingMediator>();
 
             dialogs.Bind<IRateDialog>("Dialogs/RateDialog");

@@ -1,0 +1,6 @@
+namespace fertilizer.util {
+	/// <summary>
+	/// Gives the current value each time it is called.
+	/// </summary>
+	public delegate T Provider<T>();
+}
