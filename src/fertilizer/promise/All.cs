@@ -8,6 +8,9 @@ namespace fertilizer.promise {
 	/// </summary>
 	public class All : Promise {
 
+		public All(params IPromise[] promises) : this((IEnumerable<IPromise>)promises) {
+		}
+
 		public All(IEnumerable<IPromise> promises) {
 			var pending = new List<IPromise>(promises);
 			var left = pending.Count;
