@@ -42,6 +42,11 @@ namespace Tests
 
         public class PanelMediator : Mediator
         {
+            public string Events = "";
+            public override void OnEnabled() { Events += "enabled "; }
+            public override void OnDisabled() { Events += "disabled "; }
+            public override void OnRemove() { Events += "removed "; }
+
             [Inject] public Panel View { get; set; }
             [Inject] public Service Service { get; set; }
             public bool Registered;
@@ -100,6 +105,62 @@ namespace Tests
             Assert.Equal("first input", other.injectionBinder.GetInstance<string>());
         }
 
+        public class Journal
+        {
+            public string Entries = "";
+            public strange.extensions.command.impl.Command Held;
+        }
+
+        public class StepSignal : strange.extensions.signal.impl.Signal<string>
+        {
+        }
+
+        public class First : strange.extensions.command.impl.Command
+        {
+            [Inject] public Journal Journal { get; set; }
+            [Inject] public string Word { get; set; }
+
+            public override void Execute()
+            {
+                Journal.Entries += "first:" + Word + " ";
+                Journal.Held = this;
+                Retain();
+            }
+        }
+
+        public class Second : strange.extensions.command.impl.Command
+        {
+            [Inject] public Journal Journal { get; set; }
+
+            public override void Execute()
+            {
+                Journal.Entries += "second ";
+            }
+        }
+
+        [Fact]
+        public void ASequenceWaitsForARetainedCommandAndStopsWhenItFails()
+        {
+            var context = startContext();
+            var journal = new Journal();
+            context.injectionBinder.Bind<Journal>().ToValue(journal);
+            context.commandBinder.Bind<StepSignal>().To<First>().To<Second>().InSequence();
+            var signal = context.injectionBinder.GetInstance<StepSignal>();
+            var heard = "";
+            signal.AddOnce(w => heard += "once:" + w + " ");
+
+            signal.Dispatch("go");
+            Assert.Equal("first:go ", journal.Entries);
+            journal.Held.Release();
+            Assert.Equal("first:go second ", journal.Entries);
+
+            signal.Dispatch("stop");
+            journal.Held.Fail();
+            journal.Held.Release();
+            Assert.Equal("first:go second first:stop ", journal.Entries);
+            Assert.Equal("once:go ", heard);
+        }
+
         [Fact]
         public void InjectionFillsByTypeAndByNameThenCallsPostConstruct()
         {
@@ -133,6 +194,12 @@ namespace Tests
             Assert.True(mediator.InjectedBeforeAwake);
             Assert.Same(panel, mediator.View);
             Assert.Same(context.injectionBinder.GetInstance<Service>(), mediator.Service);
+
+            panel.transform.parent.gameObject.SetActive(false);
+            panel.transform.parent.gameObject.SetActive(true);
+            UnityEngine.Object.Destroy(panel.gameObject);
+            EngineHost.Frame();
+            Assert.Equal("enabled disabled enabled disabled removed ", mediator.Events);
         }
 
         [Fact]
