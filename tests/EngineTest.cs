@@ -5,12 +5,13 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Each test starts on an empty engine stand-in.</summary>
+    /// <summary>Each test starts on an empty engine stand-in, with a save folder of its own.</summary>
     public abstract class EngineTest
     {
         protected EngineTest()
         {
             EngineHost.Reset();
+            EngineHost.PersistentDataPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dice-game-tests", System.Guid.NewGuid().ToString());
         }
     }
 }

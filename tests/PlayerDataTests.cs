@@ -12,11 +12,6 @@ namespace Tests
 {
     public class PlayerDataTests : EngineTest
     {
-        public PlayerDataTests()
-        {
-            EngineHost.PersistentDataPath = Path.Combine(Path.GetTempPath(), "dice-game-tests", Guid.NewGuid().ToString());
-        }
-
         private static IInjectionBinder startProgram()
         {
             Example.Program.Start();
