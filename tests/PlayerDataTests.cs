@@ -131,16 +131,45 @@ namespace Tests
         }
 
         [Fact]
-        public void ResourceEventsGoToTheAnalyticsBackend()
+        public void TheInventorySpendsOnlyWhatThePlayerHasAndReportsTheChanges()
         {
-            var analytics = startProgram().GetInstance<IAnalytics>();
+            var binder = startProgram();
+            var inventory = binder.GetInstance<IInventoryController>();
+            var player = binder.GetInstance<ISyncable<Player>>().Data;
+            var caves = binder.GetInstance<IEpisodeList>().LevelByIndex(5);
 
-            analytics.Get<RareSinkEvent>().Send(3, 2, ResourceSink.LEVELUP, new Dice("Fireball", 1, false));
-            analytics.Get<BasicSourceEvent>().Send(8, 1, ResourceSource.FORTUNETELLER);
+            inventory.Add(new GameResources(6, 2, 100, 0), ResourceSource.FORTUNETELLER, caves);
+            Assert.False(inventory.Consume(new GameResources(7, 0, 0, 0), ResourceSink.LEVELUP, new Dice("Fireball", 1, false)));
+            Assert.Equal(6, player.Resources.Basic);
+            Assert.True(inventory.Consume(new GameResources(0, 2, 30, 0), ResourceSink.LEVELUP, new Dice("Fireball", 1, false)));
 
-            Assert.Same(analytics.Get<RareSinkEvent>(), analytics.Get<RareSinkEvent>());
-            Assert.Contains("Analytics: ResourceSink {resource=Rare, amount=3, episode=2, sink=LEVELUP, dice=Fireball}", EngineHost.Log);
-            Assert.Contains("Analytics: ResourceSource {resource=Basic, amount=8, episode=1, source=FORTUNETELLER}", EngineHost.Log);
+            Assert.Equal(new[] { 6, 0, 70 }, new[] { player.Resources.Basic, player.Resources.Rare, inventory.GetGold() });
+            Assert.Equal(new[]
+            {
+                "Analytics: ResourceSource {resource=Basic, amount=6, episode=2, source=FORTUNETELLER}",
+                "Analytics: ResourceSource {resource=Rare, amount=2, episode=2, source=FORTUNETELLER}",
+                "Analytics: ResourceSink {resource=Rare, amount=2, episode=0, sink=LEVELUP, dice=Fireball}"
+            }, EngineHost.Log.FindAll(line => line.StartsWith("Analytics")));
+            Assert.False(inventory.ConsumeEnergy(player.Energy + 1, ResourceSink.FILLENERGY));
+        }
+
+        [Fact]
+        public void EpisodesOpenAndCompleteLevelsInOrderOfProgress()
+        {
+            var episodes = startProgram().GetInstance<IEpisodeList>();
+            var progression = new Progression { TotalProgress = 3 };
+            var boss = episodes.LevelByIndex(3);
+
+            Assert.Same(boss, episodes.Next(progression));
+            Assert.True(episodes.IsOpen(progression, boss));
+            Assert.False(episodes.IsCompleted(progression, boss));
+            episodes.UpdateAttempt(progression, boss, false);
+            Assert.Equal(3, progression.TotalProgress);
+            episodes.UpdateAttempt(progression, boss, true);
+            Assert.Equal(4, progression.TotalProgress);
+            Assert.Equal("Caves", episodes.CurrentEpisode(progression).Name);
+            Assert.Equal(0, episodes.IndexOfLevelInEpisode(progression));
+            Assert.True(episodes.IsLast(episodes.LevelByIndex(6)));
         }
     }
 }

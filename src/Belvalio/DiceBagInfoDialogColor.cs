@@ -7,7 +7,7 @@ namespace Belvalio
 	/// Inspector-set colours for the dice bag info dialog; each defaults to transparent black until
 	/// assigned.
 	/// </summary>
-	public class DiceBagInfoDialogColor : DialogColor, IDiceBagInfoDialogColor
+	public class DiceBagInfoDialogColor : DialogColor, IDiceInfoDialogColor
 	{
 		[SerializeField] private Color titleTextColor = default (Color);
 		public Color TitleTextColor { get { return titleTextColor; } }

@@ -3,7 +3,6 @@ using LitJson;
 using UnityEngine;
 using fertilizer;
 using fertilizer.io;
-using fertilizer.json;
 
 namespace Belvalio
 {

@@ -63,7 +63,7 @@ namespace Belvalio {
 		/// </summary>
 		event System.Action<IDiceView, DiceState, DiceState> DiceStateChange;
 		event System.Action<IDiceView, int> AttacksChange;
-		DiceInfoDialogColor DialogColor { get; }
+		DiceBagInfoDialogColor DialogColor { get; }
 		Portrait Portrait { get; }
 		int GetFace (FaceType face);
 		bool HasFace (FaceType face);

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Jboy;
 using LitJson;
 using fertilizer;
 using fertilizer.io;

@@ -1,14 +1,9 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Jboy;
 using fertilizer.io;
 using strange.extensions.promise.api;
 using LitJson;
 using strange.extensions.injector.api;
-using fertilizer.logger;
-using fertilizer.promise.strange;
-using fertilizer.json;
-using fertilizer.resources.strange;
 
 namespace Belvalio
 {

@@ -1,5 +1,4 @@
 using fertilizer;
-using fertilizer.io.data;
 using strange.extensions.signal.impl;
 
 namespace Belvalio {

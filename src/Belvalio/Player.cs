@@ -41,6 +41,9 @@ namespace Belvalio
 		[JsonName("progression")] public Progression Progression { get; set; }
 		[JsonName("messages")] public List<ReadMessage> Messages { get; set; }
 		[JsonName("logins")] public int Logins { get; set; }
+		[JsonName("gachaRolls")] public int GachaRolls { get; set; }
+		[JsonName("firstPurchase")] public bool FirstPurchase { get; set; }
+		[JsonName("diceHunts")] public int DiceHunts { get; set; }
 		[JsonName("endlessLevel")] public EndlessLevelProgress EndlessLevel { get; set; }
 		[JsonName("endlessLevelBest")] public EndlessLevelProgress EndlessLevelBest { get; set; }
 
@@ -62,6 +65,18 @@ namespace Belvalio
 		public bool HasDice(string name)
 		{
 			return Find(name) != null;
+		}
+
+		/// <summary>
+		/// Adds a die and tells the listeners that the dice changed.
+		/// </summary>
+		public void AddDice(Dice dice)
+		{
+			Dice.Add(dice);
+			if (DiceChange != null)
+			{
+				DiceChange();
+			}
 		}
 
 		/// <summary>

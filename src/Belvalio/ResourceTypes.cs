@@ -26,7 +26,8 @@ namespace Belvalio
 		FORTUNETELLER,
 		FILLENERGY,
 		WATCHTOPLAY,
-		LIVEEVENTMESSAGE
+		LIVEEVENTMESSAGE,
+		OFFER
 	}
 
 	/// <summary>

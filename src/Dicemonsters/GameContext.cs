@@ -64,6 +64,9 @@ namespace Dicemonsters
             injectionBinder.Bind<Provider<IResourcePriceSettings>>().ToValue((Provider<IResourcePriceSettings>)(() => prices)).CrossContext();
             hardCurrency = new HardCurrencyPriceSettings(data("Settings/HardCurrency"));
             injectionBinder.Bind<IPromise<IHardCurrencyPriceSettings>>().ToValue(resolved<IHardCurrencyPriceSettings>(hardCurrency)).CrossContext();
+            injectionBinder.Bind<IEpisodeList>().ToValue(new EpisodeList(data("Settings/Episodes"))).CrossContext();
+            injectionBinder.Bind<IInventoryEventDispatcher>().To<InventoryEventDispatcher>().ToSingleton().CrossContext();
+            injectionBinder.Bind<IInventoryController>().To<InventoryController>().ToSingleton().CrossContext();
         }
 
         /// <summary>

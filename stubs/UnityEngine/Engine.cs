@@ -251,6 +251,107 @@ namespace UnityEngine
         }
     }
 
+    public class Collider : Behaviour
+    {
+    }
+
+    public sealed class BoxCollider : Collider
+    {
+        [SerializeField] private Vector3 boxSize = Vector3.one;
+
+        public Vector3 size
+        {
+            get { return boxSize; }
+            set { boxSize = value; }
+        }
+    }
+
+    public class Material : Object
+    {
+        public Color color { get; set; }
+    }
+
+    /// <summary>Draws nothing; keeps its material.</summary>
+    public class Renderer : Behaviour
+    {
+        [SerializeField] private Material rendererMaterial;
+
+        public Material material
+        {
+            get { return rendererMaterial; }
+            set { rendererMaterial = value; }
+        }
+    }
+
+    public sealed class LineRenderer : Renderer
+    {
+    }
+
+    public sealed class SpriteRenderer : Renderer
+    {
+        [SerializeField] private Sprite rendererSprite;
+        [SerializeField] private Color rendererColor = Color.white;
+
+        public Sprite sprite
+        {
+            get { return rendererSprite; }
+            set { rendererSprite = value; }
+        }
+
+        public Color color
+        {
+            get { return rendererColor; }
+            set { rendererColor = value; }
+        }
+    }
+
+    public sealed class AudioClip : Object
+    {
+    }
+
+    public struct Ray
+    {
+        public Ray(Vector3 origin, Vector3 direction)
+        {
+            this.origin = origin;
+            this.direction = direction.normalized;
+        }
+
+        public Vector3 origin;
+        public Vector3 direction;
+    }
+
+    public struct Plane
+    {
+        public Plane(Vector3 inNormal, Vector3 inPoint)
+        {
+            normal = inNormal.normalized;
+            distance = -Vector3.Dot(normal, inPoint);
+        }
+
+        public Vector3 normal;
+        public float distance;
+    }
+
+    /// <summary>Renders nothing.</summary>
+    public sealed class Camera : Behaviour
+    {
+        [SerializeField] private int mask = -1;
+        [SerializeField] private float cameraDepth;
+
+        public int cullingMask
+        {
+            get { return mask; }
+            set { mask = value; }
+        }
+
+        public float depth
+        {
+            get { return cameraDepth; }
+            set { cameraDepth = value; }
+        }
+    }
+
     public class Collider2D : Behaviour
     {
     }

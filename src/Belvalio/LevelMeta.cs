@@ -1,0 +1,16 @@
+using Pathfinding.Serialization.JsonFx;
+
+namespace Belvalio
+{
+	/// <summary>
+	/// A level of the episodes: its index over all episodes, how strong its monsters are, and
+	/// whether it is a boss level or one that the time machine skips.
+	/// </summary>
+	public class LevelMeta
+	{
+		[JsonName("globalIndex")] public int GlobalIndex { get; set; }
+		[JsonName("skipTimeMachine")] public bool SkipTimeMachine { get; set; }
+		[JsonName("bossLevel")] public bool BossLevel { get; set; }
+		[JsonName("forceMultiplier")] public float ForceMultiplier { get; set; }
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace Belvalio
+{
+	/// <summary>
+	/// The shadow drawn under a die.
+	/// </summary>
+	public class SimpleShadow : MonoBehaviour
+	{
+	}
+}
