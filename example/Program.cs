@@ -65,7 +65,7 @@ namespace Example
                 }
                 if (!found)
                 {
-                    output.WriteLine("nothing named " + name);
+                    output.WriteLine("nothing to tap named " + name);
                 }
                 EngineHost.Settle();
                 Print(output);

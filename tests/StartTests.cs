@@ -64,7 +64,7 @@ namespace Tests
             var output = new System.IO.StringWriter();
             Example.Program.Run(new System.IO.StringReader("click Nothing\njump\n"), output);
 
-            Assert.Contains("nothing named Nothing", output.ToString());
+            Assert.Contains("nothing to tap named Nothing", output.ToString());
             Assert.Contains("unknown command: jump", output.ToString());
         }
     }
