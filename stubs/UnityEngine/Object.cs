@@ -60,9 +60,10 @@ namespace UnityEngine
             EngineHost.DestroyLater(obj);
         }
 
+        /// <summary>Destroys the object at the end of the frame in which the delay has passed.</summary>
         public static void Destroy(Object obj, float delay)
         {
-            EngineHost.DestroyLater(obj);
+            EngineHost.DestroyLater(obj, delay);
         }
 
         public static void DestroyImmediate(Object obj)
