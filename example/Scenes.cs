@@ -17,6 +17,10 @@ namespace Example
             EngineHost.RegisterResource("Dialogs/RateDialog", () => dialog<RateDialog>("RateDialog", "Rate us", "Enjoying the game? Rate it in the store.", "Rate"));
             EngineHost.RegisterResource("Dialogs/ForceUpdateDialog", () => dialog<ForceUpdateDialog>("ForceUpdateDialog", "Update", "A new version is out. Update to keep playing.", "Update"));
             EngineHost.RegisterResource("Dialogs/FirstPurchaseDialog", () => dialog<FirstPurchaseDialog>("FirstPurchaseDialog", "Special offer", "Your first purchase comes with a bonus.", "Buy"));
+            foreach (var name in new[] { "Warrior", "Knight", "Wizard", "Witch", "Rogue", "Gambler", "Peasant" })
+            {
+                EngineHost.RegisterResource("Dice/" + name, () => die(name));
+            }
         }
 
         /// <summary>The first scene: the game's context view, then the meta screen's canvas.</summary>
@@ -49,6 +53,23 @@ namespace Example
                 EngineHost.SetSerialized(resource, "particles", particles);
                 EngineHost.SetSerialized(container, name == "Diamond" ? "diamonds" : name.ToLower(), resource);
             }
+        }
+
+        /// <summary>A die's prefab: the die with its collider and six faces.</summary>
+        private static GameObject die(string name)
+        {
+            var root = new GameObject(name);
+            root.AddComponent<BoxCollider>();
+            root.AddComponent<DiceView>();
+            for (var i = 1; i <= 6; i++)
+            {
+                var face = new GameObject("Face" + i);
+                face.transform.SetParent(root.transform, false);
+                face.AddComponent<SpriteRenderer>();
+                face.AddComponent<FaceView>();
+                new GameObject("Highlighter").transform.SetParent(face.transform, false);
+            }
+            return root;
         }
 
         private static GameObject dialog<D>(string name, string title, string body, string bottom) where D : Dialog

@@ -104,6 +104,25 @@ namespace Tests
         }
 
         [Fact]
+        public void TheDiceAndFacesComeFromTheDataFilesAndADieMadeFromItsHandleKeepsItsData()
+        {
+            var binder = startProgram();
+            var dice = binder.GetInstance<IAvailableDice>();
+            var faces = binder.GetInstance<IFaceSettings>();
+
+            Assert.Equal(6, dice.DiceHandles.Count);
+            Assert.Equal(new[] { "Wizard", "Witch" }, dice.DiceNamesOfSameType("Witch"));
+            Assert.False(dice.CommonDiceHandle.Prototype.Unique);
+            var knight = dice.Find("Knight").Get(true, null);
+            Assert.Equal(BasicResource.Power, knight.Type);
+            Assert.Equal(new[] { 2, 3, 4 }, knight.Progression.Levels.ConvertAll(l => l.Attack));
+            Assert.Equal(10, knight.Progression.GetShardsRequired(1));
+            Assert.Equal(0, knight.Progression.GetShardsRequired(2));
+            Assert.Equal(3, knight.FaceTypes.FindAll(f => f == FaceType.Shield).Count);
+            Assert.Equal(new[] { FaceType.Sword, FaceType.Star, FaceType.Lightning }, faces.GetRecipeFacesExcluding(FaceType.Shield));
+        }
+
+        [Fact]
         public void GameResourcesAddSubtractAndCompare()
         {
             var held = new GameResources(10, 5, 3, 1);

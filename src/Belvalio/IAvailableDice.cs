@@ -19,6 +19,8 @@ namespace Belvalio
 
         IDiceHandle Find(string name);
 
+        List<string> DiceNamesOfSameType(string name);
+
         void Load(fertilizer.io.IResourceManager resourceManager);
 
         /// <summary>

@@ -40,6 +40,8 @@ namespace Belvalio {
 		/// </summary>
 		bool Is(params FaceType[] faces);
 		bool Unique { get; }
+		BasicResource Type { get; }
+		int StartingLevel { get; }
 		FaceType[] PredefinedFaces { get; }
 		IPlayerSkill Skill { get; set; }
 		int Level { get; set; }

@@ -64,6 +64,10 @@ namespace Dicemonsters
             injectionBinder.Bind<Provider<IResourcePriceSettings>>().ToValue((Provider<IResourcePriceSettings>)(() => prices)).CrossContext();
             hardCurrency = new HardCurrencyPriceSettings(data("Settings/HardCurrency"));
             injectionBinder.Bind<IPromise<IHardCurrencyPriceSettings>>().ToValue(resolved<IHardCurrencyPriceSettings>(hardCurrency)).CrossContext();
+            var dice = new AvailableDice(data("Settings/Dice"));
+            dice.Load(view.ResourceManager);
+            injectionBinder.Bind<IAvailableDice>().ToValue(dice).CrossContext();
+            injectionBinder.Bind<IFaceSettings>().ToValue(new FaceSettings(data("Settings/Faces"))).CrossContext();
             injectionBinder.Bind<IEpisodeList>().ToValue(new EpisodeList(data("Settings/Episodes"))).CrossContext();
             injectionBinder.Bind<IInventoryEventDispatcher>().To<InventoryEventDispatcher>().ToSingleton().CrossContext();
             injectionBinder.Bind<IInventoryController>().To<InventoryController>().ToSingleton().CrossContext();
