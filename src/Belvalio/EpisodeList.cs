@@ -41,6 +41,11 @@ namespace Belvalio
 			return all.FirstOrDefault(l => l.GlobalIndex == index);
 		}
 
+		public List<LevelMeta> Levels()
+		{
+			return all.ToList();
+		}
+
 		public List<LevelMeta> Levels(int indexStart, int indexEnd)
 		{
 			return all.Where(l => l.GlobalIndex >= indexStart && l.GlobalIndex <= indexEnd).ToList();

@@ -39,6 +39,8 @@ namespace Belvalio
 
         LevelMeta LevelByProgress(int totalProgress, bool includeNotCompleted = false);
 
+        List<LevelMeta> Levels();
+
         /// <summary>
         /// Returns the levels between two global indexes.
         /// </summary>
