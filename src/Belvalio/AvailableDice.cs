@@ -12,11 +12,13 @@ namespace Belvalio
 	/// </summary>
 	public class AvailableDice : IAvailableDice
 	{
+		private readonly JsonData dice;
 		private readonly List<IDiceHandle> all;
 
 		public AvailableDice(JsonData data)
 		{
-			all = data["dice"].Keys.Select(name => (IDiceHandle)new DiceHandle(name)).ToList();
+			dice = data["dice"];
+			all = dice.Keys.Select(name => (IDiceHandle)new DiceHandle(name)).ToList();
 			DiceHandles = Enumerable.Range(0, data["bag"].Count).Select(i => Find((string)data["bag"][i])).ToList();
 			CommonDiceHandle = special(data, "common");
 			LootDiceHandle = special(data, "loot");
@@ -52,7 +54,7 @@ namespace Belvalio
 		}
 
 		/// <summary>
-		/// Loads every die's prefab and data.
+		/// Loads every die's prefab, and hands each its data.
 		/// </summary>
 		public void Load(IResourceManager resourceManager)
 		{
@@ -65,6 +67,11 @@ namespace Belvalio
 		public IDiceView LoadDiceHandle(IResourceManager resourceManager, IDiceHandle handle, bool loadSkillResources, bool loadProperties)
 		{
 			resourceManager.LoadPrefab(handle);
+			var view = handle.Prototype as DiceView;
+			if (view != null && view.Progression == null)
+			{
+				view.Read(dice[handle.DiceName]);
+			}
 			handle.Prototype.Load(resourceManager, loadSkillResources, loadProperties);
 			return handle.Prototype;
 		}

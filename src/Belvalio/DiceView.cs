@@ -12,7 +12,8 @@ namespace Belvalio
 {
 	/// <summary>
 	/// One die: its prefab (Dice/NAME) holds the faces as children; its type, element, faces and
-	/// progression come from the game's data (Resources/Settings/Dice) when it is loaded.
+	/// progression come from the game's data (Resources/Settings/Dice), which AvailableDice hands
+	/// it when it loads the prefab.
 	/// </summary>
 	public class DiceView : UnityComponent, IDiceView
 	{
@@ -205,26 +206,26 @@ namespace Belvalio
 		}
 
 		/// <summary>
-		/// Reads the die's data the first time; instances get it with the prototype's fields.
+		/// Takes the die's entry of the game's data; instances get it with the prototype's fields.
 		/// </summary>
+		public void Read(JsonData data)
+		{
+			type = (BasicResource)Enum.Parse(typeof(BasicResource), (string)data["type"]);
+			element = (ElementType)Enum.Parse(typeof(ElementType), (string)data["element"]);
+			unique = (bool)data["unique"];
+			startingLevel = (int)data["startingLevel"];
+			startEvolution = (int)data["startEvolution"];
+			predefinedFaces = Enumerable.Range(0, data["faces"].Count).Select(i => (FaceType)Enum.Parse(typeof(FaceType), (string)data["faces"][i])).ToArray();
+			progression = new DiceProgression(data);
+			var faces = GetComponentsInChildren<FaceView>(true);
+			for (var i = 0; i < faces.Length && i < predefinedFaces.Length; i++)
+			{
+				faces[i].Type = predefinedFaces[i];
+			}
+		}
+
 		public void Load(IResourceManager resourceManager, bool loadSkillResources, bool loadProperties)
 		{
-			if (progression == null)
-			{
-				var data = JsonMapper.ToObject(Resources.Load<TextAsset>("Settings/Dice").text)["dice"][Name];
-				type = (BasicResource)Enum.Parse(typeof(BasicResource), (string)data["type"]);
-				element = (ElementType)Enum.Parse(typeof(ElementType), (string)data["element"]);
-				unique = (bool)data["unique"];
-				startingLevel = (int)data["startingLevel"];
-				startEvolution = (int)data["startEvolution"];
-				predefinedFaces = Enumerable.Range(0, data["faces"].Count).Select(i => (FaceType)Enum.Parse(typeof(FaceType), (string)data["faces"][i])).ToArray();
-				progression = new DiceProgression(data);
-				var faces = GetComponentsInChildren<FaceView>(true);
-				for (var i = 0; i < faces.Length && i < predefinedFaces.Length; i++)
-				{
-					faces[i].Type = predefinedFaces[i];
-				}
-			}
 			if (loadSkillResources && Skill != null)
 			{
 				Skill.LoadResources(resourceManager);
