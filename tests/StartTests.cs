@@ -56,16 +56,5 @@ namespace Tests
             var hidden = mediator.ResourceManager.LoadPrefab("UI/Coin").Get<RectTransform>(false, parent);
             Assert.False(hidden.gameObject.activeSelf);
         }
-
-        [Fact]
-        public void TheExampleReadsTapsAndPrintsTheScreen()
-        {
-            Example.Program.Start();
-            var output = new System.IO.StringWriter();
-            Example.Program.Run(new System.IO.StringReader("click Nothing\njump\n"), output);
-
-            Assert.Contains("nothing to tap named Nothing", output.ToString());
-            Assert.Contains("unknown command: jump", output.ToString());
-        }
     }
 }

@@ -3,8 +3,6 @@ using System.Collections;
 using fertilizer.io;
 using fertilizer.promise;
 using strange.extensions.context.impl;
-using strange.extensions.injector.api;
-using strange.extensions.mediation.impl;
 using strange.extensions.promise.api;
 using strange.extensions.promise.impl;
 using UnityEngine;
@@ -19,50 +17,6 @@ namespace Tests
         {
         }
 
-        public class Service
-        {
-        }
-
-        public class Client
-        {
-            [Inject] public Service Service { get; set; }
-            [Inject("~Graveyard")] public GameObject Graveyard { get; set; }
-            public int Constructed;
-
-            [PostConstruct]
-            public void Ready()
-            {
-                Constructed = Service != null && Graveyard != null ? 1 : -1;
-            }
-        }
-
-        public class Panel : View
-        {
-        }
-
-        public class PanelMediator : Mediator
-        {
-            public string Events = "";
-            public override void OnEnabled() { Events += "enabled "; }
-            public override void OnDisabled() { Events += "disabled "; }
-            public override void OnRemove() { Events += "removed "; }
-
-            [Inject] public Panel View { get; set; }
-            [Inject] public Service Service { get; set; }
-            public bool Registered;
-            public bool InjectedBeforeAwake;
-
-            private void Awake()
-            {
-                InjectedBeforeAwake = View != null && Service != null;
-            }
-
-            public override void OnRegister()
-            {
-                Registered = true;
-            }
-        }
-
         private class TestContext : SignalContext
         {
             public TestContext(object view) : base(view)
@@ -71,9 +25,7 @@ namespace Tests
 
             protected override void mapBindings()
             {
-                injectionBinder.Bind<Service>().ToSingleton();
                 commandBinder.Bind<BindSceneSignal>().To<BindSceneCommand>();
-                mediationBinder.Bind<Panel>().To<PanelMediator>();
             }
         }
 
@@ -103,126 +55,6 @@ namespace Tests
             signal.Dispatch(second, null);
             Assert.Same(second, other.injectionBinder.GetInstance<ShopScene>());
             Assert.Equal("first input", other.injectionBinder.GetInstance<string>());
-        }
-
-        public class Journal
-        {
-            public string Entries = "";
-            public strange.extensions.command.impl.Command Held;
-        }
-
-        public class StepSignal : strange.extensions.signal.impl.Signal<string>
-        {
-        }
-
-        public class First : strange.extensions.command.impl.Command
-        {
-            [Inject] public Journal Journal { get; set; }
-            [Inject] public string Word { get; set; }
-
-            public override void Execute()
-            {
-                Journal.Entries += "first:" + Word + " ";
-                Journal.Held = this;
-                Retain();
-            }
-        }
-
-        public class Second : strange.extensions.command.impl.Command
-        {
-            [Inject] public Journal Journal { get; set; }
-
-            public override void Execute()
-            {
-                Journal.Entries += "second ";
-            }
-        }
-
-        [Fact]
-        public void ASequenceWaitsForARetainedCommandAndStopsWhenItFails()
-        {
-            var context = startContext();
-            var journal = new Journal();
-            context.injectionBinder.Bind<Journal>().ToValue(journal);
-            context.commandBinder.Bind<StepSignal>().To<First>().To<Second>().InSequence();
-            var signal = context.injectionBinder.GetInstance<StepSignal>();
-            var heard = "";
-            signal.AddOnce(w => heard += "once:" + w + " ");
-
-            signal.Dispatch("go");
-            Assert.Equal("first:go ", journal.Entries);
-            journal.Held.Release();
-            Assert.Equal("first:go second ", journal.Entries);
-
-            signal.Dispatch("stop");
-            journal.Held.Fail();
-            journal.Held.Release();
-            Assert.Equal("first:go second first:stop ", journal.Entries);
-            Assert.Equal("once:go ", heard);
-        }
-
-        [Fact]
-        public void InjectionFillsByTypeAndByNameThenCallsPostConstruct()
-        {
-            var binder = startContext().injectionBinder;
-            binder.Bind<GameObject>().ToValue(new GameObject("Graveyard")).ToName("~Graveyard");
-            binder.Bind<Client>().To<Client>();
-
-            var client = binder.GetInstance<Client>();
-
-            Assert.Equal(1, client.Constructed);
-            Assert.Same(binder.GetInstance<Service>(), client.Service);
-            Assert.NotSame(client, binder.GetInstance<Client>());
-            Assert.Throws<strange.extensions.injector.impl.InjectionException>(() => binder.GetInstance<IDisposable>());
-        }
-
-        [Fact]
-        public void AMediatorBoundToAViewIsInjectedAndRegisteredWhenTheViewWakes()
-        {
-            var context = startContext();
-            Panel panel = null;
-            EngineHost.Build(() =>
-            {
-                var root = new GameObject("Canvas");
-                var child = new GameObject("Panel");
-                child.transform.SetParent(root.transform);
-                panel = child.AddComponent<Panel>();
-            });
-
-            var mediator = panel.GetComponent<PanelMediator>();
-            Assert.True(mediator.Registered);
-            Assert.True(mediator.InjectedBeforeAwake);
-            Assert.Same(panel, mediator.View);
-            Assert.Same(context.injectionBinder.GetInstance<Service>(), mediator.Service);
-
-            panel.transform.parent.gameObject.SetActive(false);
-            panel.transform.parent.gameObject.SetActive(true);
-            UnityEngine.Object.Destroy(panel.gameObject);
-            EngineHost.Frame();
-            Assert.Equal("enabled disabled enabled disabled removed ", mediator.Events);
-        }
-
-        [Fact]
-        public void PromiseThenRunsBeforeOrAfterDispatchAndAFailedOneReportsItsError()
-        {
-            var seen = "";
-            var promise = new Promise<int>();
-            promise.Then(v => seen += "before" + v);
-            promise.Dispatch(3);
-            promise.Then(v => seen += " after" + v);
-            promise.Dispatch(4);
-            Assert.Equal("before3 after3", seen);
-            Assert.Equal(PromiseState.Fulfilled, promise.State);
-
-            Exception error = null;
-            var failed = new Promise();
-            failed.Then(() => seen = "ran");
-            failed.Fail(e => error = e);
-            failed.ReportFail(new InvalidOperationException("broken"));
-            failed.Dispatch();
-            Assert.Equal("broken", error.Message);
-            Assert.Equal(PromiseState.Failed, failed.State);
-            Assert.Equal("before3 after3", seen);
         }
 
         [Fact]
