@@ -17,6 +17,8 @@ namespace Example
             EngineHost.RegisterResource("Dialogs/RateDialog", () => dialog<RateDialog>("RateDialog", "Rate us", "Enjoying the game? Rate it in the store.", "Rate"));
             EngineHost.RegisterResource("Dialogs/ForceUpdateDialog", () => dialog<ForceUpdateDialog>("ForceUpdateDialog", "Update", "A new version is out. Update to keep playing.", "Update"));
             EngineHost.RegisterResource("Dialogs/FirstPurchaseDialog", () => dialog<FirstPurchaseDialog>("FirstPurchaseDialog", "Special offer", "Your first purchase comes with a bonus.", "Buy"));
+            EngineHost.RegisterResource("UI/DiceBagItem", diceBagItem);
+            EngineHost.RegisterResource("UI/DiceLevelUpNotification", () => child(null, "DiceLevelUpNotification").AddComponent<DiceLevelUpNotification>().gameObject);
             foreach (var name in new[] { "Warrior", "Knight", "Wizard", "Witch", "Rogue", "Gambler", "Peasant" })
             {
                 EngineHost.RegisterResource("Dice/" + name, () => die(name));
@@ -27,8 +29,12 @@ namespace Example
         private static void meta()
         {
             var context = new GameObject("MetaContext").AddComponent<MainContextView>();
+            var camera = new GameObject("HudCamera");
+            camera.AddComponent<Camera>();
+            EngineHost.SetSerialized(context, "hudCamera", camera.AddComponent<HudCamera>());
             var canvas = Scenes.canvas("MetaUICanvas");
             resourceBar(canvas);
+            diceBag(canvas);
             child(canvas, "BackgroundDimming").AddComponent<BackgroundDimming>();
             EngineHost.SetSerialized(context, "dialogLayer", child(canvas, "Dialogs").transform);
         }
@@ -53,6 +59,41 @@ namespace Example
                 EngineHost.SetSerialized(resource, "particles", particles);
                 EngineHost.SetSerialized(container, name == "Diamond" ? "diamonds" : name.ToLower(), resource);
             }
+        }
+
+        /// <summary>The dice bag: a scrolled container with a row for each type of die.</summary>
+        private static void diceBag(GameObject canvas)
+        {
+            var root = child(canvas, "DiceBag");
+            root.AddComponent<Canvas>();
+            var bag = root.AddComponent<DiceBag>();
+            var container = child(root, "Container");
+            EngineHost.SetSerialized(bag, "container", container.transform);
+            var scroll = child(container, "Scroll");
+            EngineHost.SetSerialized(bag, "scrollRect", scroll.AddComponent<ScrollRect>());
+            foreach (var type in new[] { "Magic", "Power", "Luck" })
+            {
+                EngineHost.SetSerialized(bag, type.ToLower(), child(scroll, type).transform);
+            }
+            var empty = child(root, "EmptyDice");
+            empty.SetActive(false);
+            EngineHost.SetSerialized(bag, "emptyDice", empty);
+            EngineHost.SetSerialized(bag, "diceItemPrefab", new fertilizer.io.PrefabHandle { Path = "UI/DiceBagItem" });
+        }
+
+        /// <summary>A die's slot in the bag: where the die sits, its name and its level.</summary>
+        private static GameObject diceBagItem()
+        {
+            var root = child(null, "DiceBagItem");
+            var item = root.AddComponent<DiceBagItem>();
+            EngineHost.SetSerialized(item, "upgradeInfoPrefab", new fertilizer.io.PrefabHandle { Path = "UI/DiceLevelUpNotification" });
+            child(root, "DicePosition");
+            var name = text(root, "Name", "");
+            var level = child(name.gameObject, "Level");
+            level.AddComponent<Image>();
+            text(level, "Number", "");
+            root.SetActive(false);
+            return root;
         }
 
         /// <summary>A die's prefab: the die with its collider and six faces.</summary>

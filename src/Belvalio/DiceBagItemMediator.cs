@@ -87,7 +87,7 @@ namespace Belvalio
 			{
 				View.Locked = true;
 
-				View.DiceName.text = Lang.Locked;
+				View.DiceName.text = Lang.LockedDice;
 				View.Level.text = string.Empty;
 				View.LevelBackground.gameObject.SetActive(false);
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using fertilizer.sync;
-using Belvalio.Api;
 using strange.extensions.mediation.impl;
 using fertilizer.unity;
 using UnityStandardAssets.Utility;
@@ -11,7 +10,6 @@ using fertilizer.io;
 using fertilizer.util;
 using strange.extensions.signal.impl;
 using strange.extensions.promise.api;
-using JsonFx;
 
 namespace Belvalio
 {
@@ -134,7 +132,7 @@ namespace Belvalio
                 {
                     level = player.Data.Find(dice.Name).Level;
                 }
-                AddDice(DiceBuilder.Create(dice, level, true));
+                AddDice(DiceBuilder.Create(dice, level, useCache: true));
             }
 		}
 

@@ -39,6 +39,7 @@ namespace Dicemonsters
             mapPlayer();
             mapSettings();
             mapDialogs();
+            mapDice();
         }
 
         private static IPromise<T> resolved<T>(T value)
@@ -90,6 +91,22 @@ namespace Dicemonsters
             injectionBinder.Bind<EnergyChangedSignal>().ToSingleton().CrossContext();
             mediationBinder.Bind<ResourceContainer>().To<ResourceContainerMediator>();
             mediationBinder.Bind<SingleResource>().To<SingleResourceMediator>();
+        }
+
+        /// <summary>
+        /// The player's dice: the bag and its items.
+        /// </summary>
+        private void mapDice()
+        {
+            injectionBinder.Bind<IHudCamera>().ToValue(view.HudCamera).CrossContext();
+            injectionBinder.Bind<IDiceBuilder>().To<DiceBuilder>().ToSingleton().CrossContext();
+            injectionBinder.Bind<ShowDiceBagSignal>().ToSingleton().CrossContext();
+            injectionBinder.Bind<DiceAddedSignal>().ToSingleton().CrossContext();
+            injectionBinder.Bind<DiceLevelChangedSignal>().ToSingleton().CrossContext();
+            injectionBinder.Bind<DiceBagInfoSignal>().ToSingleton().CrossContext();
+            injectionBinder.Bind<DiceBagInfoStateSignal>().ToSingleton().CrossContext();
+            mediationBinder.Bind<DiceBag>().To<DiceBagMediator>();
+            mediationBinder.Bind<DiceBagItem>().To<DiceBagItemMediator>();
         }
 
         private void mapDialogs()

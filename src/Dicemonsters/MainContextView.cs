@@ -1,4 +1,5 @@
 using UnityEngine;
+using Belvalio;
 using fertilizer.context;
 
 namespace Dicemonsters
@@ -10,6 +11,7 @@ namespace Dicemonsters
     public class MainContextView : GameContextView
     {
         [SerializeField] private Transform dialogLayer;
+        [SerializeField] private HudCamera hudCamera;
 
         /// <summary>
         /// Where the dialogs are made.
@@ -17,6 +19,14 @@ namespace Dicemonsters
         public Transform DialogLayer
         {
             get { return dialogLayer; }
+        }
+
+        /// <summary>
+        /// The camera of the interface.
+        /// </summary>
+        public HudCamera HudCamera
+        {
+            get { return hudCamera; }
         }
 
         private void Awake()

@@ -782,6 +782,16 @@ namespace UnityEngine
             }
         }
 
+        public Vector3 anchoredPosition3D
+        {
+            get { return new Vector3(anchoredPosition.x, anchoredPosition.y, localPosition.z); }
+            set
+            {
+                anchoredPosition = value;
+                localPosition = new Vector3(localPosition.x, localPosition.y, value.z);
+            }
+        }
+
         private Vector2 anchorReference()
         {
             var parentRect = parent as RectTransform;

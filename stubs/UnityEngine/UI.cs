@@ -194,6 +194,8 @@ namespace UnityEngine
             get { return overrideOrder; }
             set { overrideOrder = value; }
         }
+
+        public Camera worldCamera { get; set; }
     }
 }
 
@@ -345,6 +347,12 @@ namespace UnityEngine.UI
         {
             get { return position; }
             set { position = value; }
+        }
+
+        public float horizontalNormalizedPosition
+        {
+            get { return position.x; }
+            set { position.x = value; }
         }
     }
 

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 namespace fertilizer.unity {
@@ -12,6 +14,21 @@ namespace fertilizer.unity {
 				parentScale.x != 0 ? worldScale.x / parentScale.x : 0,
 				parentScale.y != 0 ? worldScale.y / parentScale.y : 0,
 				parentScale.z != 0 ? worldScale.z / parentScale.z : 0);
+		}
+
+		/// <summary>
+		/// Back to the parent's origin, unrotated and unscaled.
+		/// </summary>
+		public static void ResetToIdentity(this Transform transform) {
+			new UnityTransform(transform).ResetToIdentity();
+		}
+
+		public static float GetWidth(this RectTransform transform) {
+			return transform.rect.width;
+		}
+
+		public static List<Transform> GetChildren(this Transform transform) {
+			return transform.Cast<Transform>().ToList();
 		}
 	}
 }

@@ -8,6 +8,16 @@ namespace fertilizer.unity
 	/// </summary>
 	public class UnityComponent : View, IComponent
 	{
+		private ChildCache children;
+
+		/// <summary>
+		/// The children found by their path under this object.
+		/// </summary>
+		public IChildCache Children
+		{
+			get { return children ?? (children = new ChildCache(transform)); }
+		}
+
 		public ITransform Transform { get { return new UnityTransform(transform); } }
 		public string Name { get { return name; } }
 		public GameObject GameObject { get { return gameObject; } }

@@ -1,0 +1,9 @@
+namespace Belvalio
+{
+	/// <summary>
+	/// The bag of the player's dice.
+	/// </summary>
+	public interface IDiceBag
+	{
+	}
+}
