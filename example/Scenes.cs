@@ -17,6 +17,8 @@ namespace Example
             EngineHost.RegisterResource("Dialogs/RateDialog", () => dialog<RateDialog>("RateDialog", "Rate us", "Enjoying the game? Rate it in the store.", "Rate"));
             EngineHost.RegisterResource("Dialogs/ForceUpdateDialog", () => dialog<ForceUpdateDialog>("ForceUpdateDialog", "Update", "A new version is out. Update to keep playing.", "Update"));
             EngineHost.RegisterResource("Dialogs/FirstPurchaseDialog", () => dialog<FirstPurchaseDialog>("FirstPurchaseDialog", "Special offer", "Your first purchase comes with a bonus.", "Buy"));
+            EngineHost.RegisterResource("Dialogs/DiceBagInfoDialog", diceBagInfoDialog);
+            EngineHost.RegisterResource("Dialogs/MissingResourcesDialog", missingResourcesDialog);
             EngineHost.RegisterResource("UI/DiceBagItem", diceBagItem);
             EngineHost.RegisterResource("UI/DiceLevelUpNotification", () => child(null, "DiceLevelUpNotification").AddComponent<DiceLevelUpNotification>().gameObject);
             foreach (var name in new[] { "Warrior", "Knight", "Wizard", "Witch", "Rogue", "Gambler", "Peasant" })
@@ -33,14 +35,17 @@ namespace Example
             camera.AddComponent<Camera>();
             EngineHost.SetSerialized(context, "hudCamera", camera.AddComponent<HudCamera>());
             var canvas = Scenes.canvas("MetaUICanvas");
-            resourceBar(canvas);
+            canvas.AddComponent<CanvasGroup>();
+            var metaCanvas = canvas.AddComponent<MetaUICanvas>();
+            EngineHost.SetSerialized(context, "metaUICanvas", metaCanvas);
+            EngineHost.SetSerialized(metaCanvas, "resourceContainerGroup", resourceBar(canvas));
             diceBag(canvas);
             child(canvas, "BackgroundDimming").AddComponent<BackgroundDimming>();
             EngineHost.SetSerialized(context, "dialogLayer", child(canvas, "Dialogs").transform);
         }
 
         /// <summary>The resource bar: basic, rare, gold and diamonds, each drawing its particles in.</summary>
-        private static void resourceBar(GameObject canvas)
+        private static ResourceContainer resourceBar(GameObject canvas)
         {
             var bar = child(canvas, "ResourceBar");
             var container = bar.AddComponent<ResourceContainer>();
@@ -59,6 +64,7 @@ namespace Example
                 EngineHost.SetSerialized(resource, "particles", particles);
                 EngineHost.SetSerialized(container, name == "Diamond" ? "diamonds" : name.ToLower(), resource);
             }
+            return container;
         }
 
         /// <summary>The dice bag: a scrolled container with a row for each type of die.</summary>
@@ -101,7 +107,9 @@ namespace Example
         {
             var root = new GameObject(name);
             root.AddComponent<BoxCollider>();
-            root.AddComponent<DiceView>();
+            var view = root.AddComponent<DiceView>();
+            EngineHost.SetSerialized(view, "dialogColor", root.AddComponent<DiceBagInfoDialogColor>());
+            EngineHost.SetSerialized(root.AddComponent<DiceProperties>(), "levelUpEffect", root.AddComponent<Effect>());
             for (var i = 1; i <= 6; i++)
             {
                 var face = new GameObject("Face" + i);
@@ -110,6 +118,80 @@ namespace Example
                 face.AddComponent<FaceView>();
                 new GameObject("Highlighter").transform.SetParent(face.transform, false);
             }
+            return root;
+        }
+
+        /// <summary>
+        /// The dice info dialog: the die's place, its stats, faces, skill, evolution meter and
+        /// level-up button, each effect a plain one.
+        /// </summary>
+        private static GameObject diceBagInfoDialog()
+        {
+            var root = dialog<DiceBagInfoDialog>("DiceBagInfoDialog", "", "", "");
+            var view = root.GetComponent<DiceBagInfoDialog>();
+            var frame = root.transform.Find("Frame").gameObject;
+            System.Action<string, object> set = (field, value) => EngineHost.SetSerialized(view, field, value);
+            set("dicePosition", child(frame, "DicePosition").transform);
+            set("bossImage", child(frame, "BossCard").AddComponent<Image>());
+            set("banners", new Image[0]);
+            set("typeSymbols", new System.Collections.Generic.List<Image>());
+            set("skillTitle", child(frame, "SkillTitle").transform);
+            set("skillName", text(frame.transform.Find("SkillTitle").gameObject, "SkillName", ""));
+            set("skillCharge", text(frame, "SkillCharge", ""));
+            var startCharge = child(frame, "StartCharge");
+            set("startCharge", startCharge.transform);
+            set("startChargeAmount", text(startCharge, "Amount", ""));
+            set("skillDescription", text(frame, "SkillDescription", "").gameObject.AddComponent<LivingString>());
+            foreach (var stat in new[] { "attack", "defence", "health", "levelIndicator" })
+            {
+                set(stat, text(frame, char.ToUpper(stat[0]) + stat.Substring(1), "").gameObject.AddComponent<LivingNumber>());
+            }
+            foreach (var caption in new[] { "Attack", "Defence", "Health" })
+            {
+                set(caption.ToLower() + "Caption", text(frame, caption + "Caption", caption));
+            }
+            for (var i = 1; i <= 6; i++)
+            {
+                var face = child(frame, "Face" + i);
+                set("face" + i, face.AddComponent<Image>());
+                child(face, "Art").AddComponent<Image>();
+            }
+            foreach (var cost in new[] { "basicResourceCost", "rareResourceCost" })
+            {
+                var price = child(frame, cost);
+                text(price, "Amount", "");
+                set(cost, price.AddComponent<Cost>());
+            }
+            var levelUp = child(frame, "LevelUp");
+            levelUp.AddComponent<CanvasGroup>();
+            text(levelUp, "Label", "Level up");
+            set("levelUp", levelUp.AddComponent<Button>());
+            set("evolveMeterTween", new Tween());
+            foreach (var effect in new[] { "diceEvolveEffect", "diceEvolveAfterEffect", "cardEffect", "statAfterEffect", "statEndEffect", "levelAfterEffect", "levelEndEffect" })
+            {
+                set(effect, child(frame, effect).AddComponent<Effect>());
+            }
+            var meter = child(frame, "LevelMeter");
+            set("levelMeter", meter.transform);
+            set("levelFill", child(meter, "Fill").AddComponent<Image>());
+            for (var i = 1; i <= 5; i++)
+            {
+                set("evolveLevel" + i, (i - 1) / 4f);
+                var reached = child(meter, "Reached" + i);
+                reached.SetActive(false);
+                set("evolutionReached" + i, reached.AddComponent<HasEffect>());
+                var notReached = child(meter, "NotReached" + i);
+                text(notReached, "Level", "");
+                set("evolutionNotReached" + i, notReached.AddComponent<Image>());
+            }
+            return root;
+        }
+
+        /// <summary>The missing resources dialog: the gold price and the button that pays it.</summary>
+        private static GameObject missingResourcesDialog()
+        {
+            var root = dialog<MissingResourcesDialog>("MissingResourcesDialog", "", "Buy what is missing with gold:", "Use gold");
+            EngineHost.SetSerialized(root.GetComponent<MissingResourcesDialog>(), "price", text(root.transform.Find("Frame").gameObject, "Price", ""));
             return root;
         }
 

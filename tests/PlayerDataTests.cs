@@ -115,7 +115,7 @@ namespace Tests
             Assert.False(dice.CommonDiceHandle.Prototype.Unique);
             var knight = dice.Find("Knight").Get(true, null);
             Assert.Equal(BasicResource.Power, knight.Type);
-            Assert.Equal(new[] { 2, 3, 4 }, knight.Progression.Levels.ConvertAll(l => l.Attack));
+            Assert.Equal(new[] { 2, 3, 4, 5, 6, 7 }, knight.Progression.Levels.ConvertAll(l => l.Attack));
             Assert.Equal(10, knight.Progression.GetShardsRequired(1));
             Assert.Equal(0, knight.Progression.GetShardsRequired(2));
             Assert.Equal(3, knight.FaceTypes.FindAll(f => f == FaceType.Shield).Count);

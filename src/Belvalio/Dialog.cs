@@ -66,6 +66,20 @@ namespace Belvalio
 			set { dialogBase.TitleText.text = value; }
 		}
 
+		/// <summary>
+		/// The dialog's frame and what it holds.
+		/// </summary>
+		public Transform Content
+		{
+			get { return dialogBase.transform; }
+		}
+
+		public Color TitleColor
+		{
+			get { return dialogBase.TitleText.color; }
+			set { dialogBase.TitleText.color = value; }
+		}
+
 		public string BottomButtonText
 		{
 			get { return dialogBase.BottomButtonText.text; }

@@ -275,7 +275,7 @@ namespace Belvalio
 
 			CanvasGroup.interactable = false;
 			View.CloseDialogButton.interactable = false;
-			MetaUICanvas.ResourceContainerGroup.interactable = false;
+			MetaUICanvas.ResourceContainerGroup.Interactable = false;
 
 			IDiceView dice = View.DiceView;
 			// Levels are one-based, so level N sits at index N-1.
@@ -345,7 +345,7 @@ namespace Belvalio
 				updateSkillDescription(dice);
 
 				CanvasGroup.interactable = true;
-				MetaUICanvas.ResourceContainerGroup.interactable = true;
+				MetaUICanvas.ResourceContainerGroup.Interactable = true;
 				View.CloseDialogButton.interactable = true;
 				TargetFramerate.RequestHighLimit(this, false);
 
@@ -425,7 +425,7 @@ namespace Belvalio
 					// progression has evolve levels.
 					for (int i = 0; i < evolveLevels.Count; i++)
 					{
-						Text text = View.EvolveLevelsNotReached[i].GetComponentInChildren<Text>();
+						Text text = View.EvolveLevelsNotReached[i].GetComponentInChildren<Text>(true);
 						text.text = evolveLevels[i].Level.ToString();
 					}
 

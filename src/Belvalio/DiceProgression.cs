@@ -30,6 +30,28 @@ namespace Belvalio
 			var next = evolutions.Find(e => e.Level == currentEvolutionLevel + 1);
 			return next == null ? 0 : next.ShardCost;
 		}
+
+		public List<IDiceLevel> EvolveLevels { get { return Levels.FindAll(l => l.EvolutionStep); } }
+
+		public List<IDiceLevel> GetEvolvedLevels(int level)
+		{
+			return EvolveLevels.FindAll(l => l.Level <= level);
+		}
+
+		public int GetSkillLevel(int level)
+		{
+			return GetEvolvedLevels(level).Count;
+		}
+
+		public int GetCurrentEvolutionLevel(int level)
+		{
+			return GetEvolvedLevels(level).Last().Level;
+		}
+
+		public int GetNextEvolutionLevel(int level)
+		{
+			return EvolveLevels.First(l => l.Level > level).Level;
+		}
 	}
 
 	[Serializable]
@@ -41,9 +63,15 @@ namespace Belvalio
 		[SerializeField] private int health;
 		[SerializeField] private int goldCost;
 		[SerializeField] private int maxDiamondCost;
+		[SerializeField] private int basicCost;
+		[SerializeField] private int rareCost;
+		[SerializeField] private bool evolutionStep;
 
 		public DiceLevel(JsonData data)
 		{
+			basicCost = (int)data["basicCost"];
+			rareCost = (int)data["rareCost"];
+			evolutionStep = (bool)data["evolutionStep"];
 			level = (int)data["level"];
 			defence = (int)data["defence"];
 			attack = (int)data["attack"];
@@ -58,6 +86,11 @@ namespace Belvalio
 		public int Health { get { return health; } }
 		public int GoldCost { get { return goldCost; } }
 		public int MaxDiamondCost { get { return maxDiamondCost; } }
+		public GameResources ResourceCost { get { return new GameResources(basicCost, rareCost, goldCost, 0); } }
+		public int GoldResourceCost { get { return goldCost; } }
+		public int BasicResourceCost { get { return basicCost; } }
+		public int RareResourceCost { get { return rareCost; } }
+		public bool EvolutionStep { get { return evolutionStep; } }
 	}
 
 	[Serializable]

@@ -23,6 +23,7 @@ namespace Belvalio
 		[SerializeField] private Portrait portrait = new Portrait();
 		[SerializeField] private Sprite gachaBadge;
 		[SerializeField] private Sprite thumbnail;
+		[SerializeField] private Sprite bossCard;
 
 		[SerializeField] private BasicResource type;
 		[SerializeField] private ElementType element;
@@ -31,6 +32,9 @@ namespace Belvalio
 		[SerializeField] private int startEvolution;
 		[SerializeField] private FaceType[] predefinedFaces;
 		[SerializeField] private DiceProgression progression;
+		[SerializeField] private PlayerSkill skill;
+		private IPlayerSkill otherSkill;
+		private IDiceProperties properties;
 
 		private DiceState state;
 		private int attacks;
@@ -51,10 +55,28 @@ namespace Belvalio
 		public int Evolution { get; set; }
 		public bool SkillEnabled { get; set; }
 		public IDiceResult Result { get; set; }
-		public IDiceProperties Properties { get; set; }
+
+		/// <summary>
+		/// The die's own properties component, unless others are set.
+		/// </summary>
+		public IDiceProperties Properties
+		{
+			get { return properties ?? GetComponent<IDiceProperties>(); }
+			set { properties = value; }
+		}
+
 		public Vector3 OriginalPosition { get; set; }
 		public bool Consumed { get; set; }
-		public IPlayerSkill Skill { get; set; }
+
+		/// <summary>
+		/// The skill of the die's data, unless another is set.
+		/// </summary>
+		public IPlayerSkill Skill
+		{
+			get { return otherSkill ?? skill; }
+			set { otherSkill = value; }
+		}
+
 		public ParticleSystem ChargedParticles { get; set; }
 		public bool Replacement { get; set; }
 		public Vector3 RestingAngle { get; set; }
@@ -66,6 +88,7 @@ namespace Belvalio
 		public Portrait Portrait { get { return portrait; } }
 		public Sprite GachaBadge { get { return gachaBadge; } }
 		public Sprite Thumbnail { get { return thumbnail; } }
+		public Sprite BossCard { get { return bossCard; } }
 
 		public SimpleShadow Shadow { get { return GetComponentInChildren<SimpleShadow>(true); } }
 		public IDiceLock Lock { get { return GetComponentInChildren<IDiceLock>(true); } }
@@ -171,9 +194,12 @@ namespace Belvalio
 			}
 		}
 
+		/// <summary>
+		/// The skill's level at the die's level.
+		/// </summary>
 		public IPlayerSkillLevel SkillLevel
 		{
-			get { throw new NotImplementedException(); }
+			get { return Skill.Levels[Progression.GetSkillLevel(Level) - 1]; }
 		}
 
 		public int FullCharge { get { return Skill == null ? 0 : Skill.Charge - SkillLevel.ReduceFullCharge; } }
@@ -217,6 +243,7 @@ namespace Belvalio
 			startEvolution = (int)data["startEvolution"];
 			predefinedFaces = Enumerable.Range(0, data["faces"].Count).Select(i => (FaceType)Enum.Parse(typeof(FaceType), (string)data["faces"][i])).ToArray();
 			progression = new DiceProgression(data);
+			skill = data.Keys.Contains("skill") ? new PlayerSkill(data["skill"]) : null;
 			var faces = GetComponentsInChildren<FaceView>(true);
 			for (var i = 0; i < faces.Length && i < predefinedFaces.Length; i++)
 			{

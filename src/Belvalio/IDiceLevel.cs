@@ -19,6 +19,19 @@ namespace Belvalio
 		/// The most diamonds this level can cost.
 		/// </summary>
 		int MaxDiamondCost { get; }
+
+		/// <summary>
+		/// What the level-up to this level costs: basic and rare resources and gold.
+		/// </summary>
+		GameResources ResourceCost { get; }
+		int GoldResourceCost { get; }
+		int BasicResourceCost { get; }
+		int RareResourceCost { get; }
+
+		/// <summary>
+		/// Reaching this level raises the die's skill level.
+		/// </summary>
+		bool EvolutionStep { get; }
 	}
 
 }

@@ -24,6 +24,7 @@ namespace Belvalio
         Range Bounces { get; }
     
         IEffect LockingEffect  { get; }
+        IEffect LevelUpEffect { get; }
         float LockDelay { get; }
         float UnlockDelay { get; }
         LeanTweenType LockEasing { get; }

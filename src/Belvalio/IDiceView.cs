@@ -96,5 +96,6 @@ namespace Belvalio {
 
 		int GetShardCost(bool unlocked);
 		Sprite Thumbnail { get; }
+		Sprite BossCard { get; }
 	}
 }

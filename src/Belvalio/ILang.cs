@@ -353,6 +353,10 @@ namespace Belvalio
 			get;
 		}
 		
+		string NoSkill {
+			get;
+		}
+
 		string ShieldSkill {
 			get;
 		}

@@ -99,14 +99,23 @@ namespace Dicemonsters
         private void mapDice()
         {
             injectionBinder.Bind<IHudCamera>().ToValue(view.HudCamera).CrossContext();
+            injectionBinder.Bind<IMetaUICanvas>().ToValue(view.MetaUICanvas).CrossContext();
             injectionBinder.Bind<IDiceBuilder>().To<DiceBuilder>().ToSingleton().CrossContext();
             injectionBinder.Bind<ShowDiceBagSignal>().ToSingleton().CrossContext();
             injectionBinder.Bind<DiceAddedSignal>().ToSingleton().CrossContext();
             injectionBinder.Bind<DiceLevelChangedSignal>().ToSingleton().CrossContext();
-            injectionBinder.Bind<DiceBagInfoSignal>().ToSingleton().CrossContext();
             injectionBinder.Bind<DiceBagInfoStateSignal>().ToSingleton().CrossContext();
             mediationBinder.Bind<DiceBag>().To<DiceBagMediator>();
             mediationBinder.Bind<DiceBagItem>().To<DiceBagItemMediator>();
+
+            var dialogs = injectionBinder.GetInstance<DialogBinder>();
+            dialogs.Bind<IDiceBagInfoDialog>("Dialogs/DiceBagInfoDialog");
+            commandBinder.Bind<DiceBagInfoSignal>().To<DiceBagInfoDialogCommand>();
+            mediationBinder.Bind<DiceBagInfoDialog>().To<DiceBagInfoDialogMediator>();
+
+            dialogs.Bind<IMissingResourcesDialog>("Dialogs/MissingResourcesDialog");
+            commandBinder.Bind<MissingResourcesDialogSignal>().To<MissingResourcesDialogCommand>();
+            mediationBinder.Bind<MissingResourcesDialog>().To<MissingResourcesDialogMediator>();
         }
 
         private void mapDialogs()

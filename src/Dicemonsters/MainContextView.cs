@@ -12,6 +12,7 @@ namespace Dicemonsters
     {
         [SerializeField] private Transform dialogLayer;
         [SerializeField] private HudCamera hudCamera;
+        [SerializeField] private MetaUICanvas metaUICanvas;
 
         /// <summary>
         /// Where the dialogs are made.
@@ -27,6 +28,14 @@ namespace Dicemonsters
         public HudCamera HudCamera
         {
             get { return hudCamera; }
+        }
+
+        /// <summary>
+        /// The meta screen's canvas.
+        /// </summary>
+        public MetaUICanvas MetaUICanvas
+        {
+            get { return metaUICanvas; }
         }
 
         private void Awake()

@@ -58,6 +58,9 @@ namespace UnityEngine
             get { return true; }
         }
 
+        /// <summary>Kept; frames run on the host's fixed step.</summary>
+        public static int targetFrameRate { get; set; }
+
         /// <summary>Where the game keeps its files: EngineHost.PersistentDataPath.</summary>
         public static string persistentDataPath
         {
@@ -178,6 +181,31 @@ namespace UnityEngine
             public Vector3 velocity;
             public float remainingLifetime;
             public float startLifetime;
+            public Color32 startColor;
+        }
+
+        /// <summary>Whether the system emits; nothing emits on its own here, so it is only kept.</summary>
+        public struct EmissionModule
+        {
+            private readonly ParticleSystem system;
+
+            internal EmissionModule(ParticleSystem system)
+            {
+                this.system = system;
+            }
+
+            public bool enabled
+            {
+                get { return system.emitting; }
+                set { system.emitting = value; }
+            }
+        }
+
+        private bool emitting = true;
+
+        public EmissionModule emission
+        {
+            get { return new EmissionModule(this); }
         }
 
         public int maxParticles

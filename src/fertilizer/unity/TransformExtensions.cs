@@ -27,6 +27,13 @@ namespace fertilizer.unity {
 			return transform.rect.width;
 		}
 
+		/// <summary>
+		/// The first component of the type below the component's object, not on the object itself.
+		/// </summary>
+		public static C GetComponentInChildrenOnly<C>(this Component component) where C : Component {
+			return component.GetComponentsInChildren<C>(true).FirstOrDefault(c => c.gameObject != component.gameObject);
+		}
+
 		public static List<Transform> GetChildren(this Transform transform) {
 			return transform.Cast<Transform>().ToList();
 		}

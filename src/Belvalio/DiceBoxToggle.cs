@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace Belvalio
+{
+	/// <summary>
+	/// The meta screen's switch to the dice box.
+	/// </summary>
+	public class DiceBoxToggle : MonoBehaviour
+	{
+	}
+}
