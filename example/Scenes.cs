@@ -14,6 +14,11 @@ namespace Example
         public static void Register()
         {
             EngineHost.RegisterScene(Program.FirstScene, meta);
+            EngineHost.RegisterScene("LoadingScreen", () => text(canvas("LoadingCanvas"), "LoadingScreen", "Loading...").gameObject.AddComponent<LoadingScreen>());
+            EngineHost.RegisterScene("Level", level);
+            EngineHost.RegisterResource("Features/EndlessLevelFeature", endlessLevelFeature);
+            EngineHost.RegisterResource("Dialogs/EndlessLevelWinDialog", () => levelEndDialog<EndlessLevelWinDialog>("EndlessLevelWinDialog", "You won", "Exit"));
+            EngineHost.RegisterResource("Dialogs/EndlessLevelFailDialog", () => levelEndDialog<EndlessLevelFailDialog>("EndlessLevelFailDialog", "You lost", "Exit"));
             EngineHost.RegisterResource("Dialogs/RateDialog", () => dialog<RateDialog>("RateDialog", "Rate us", "Enjoying the game? Rate it in the store.", "Rate"));
             EngineHost.RegisterResource("Dialogs/ForceUpdateDialog", () => dialog<ForceUpdateDialog>("ForceUpdateDialog", "Update", "A new version is out. Update to keep playing.", "Update"));
             EngineHost.RegisterResource("Dialogs/FirstPurchaseDialog", () => dialog<FirstPurchaseDialog>("FirstPurchaseDialog", "Special offer", "Your first purchase comes with a bonus.", "Buy"));
@@ -40,6 +45,8 @@ namespace Example
             EngineHost.SetSerialized(context, "metaUICanvas", metaCanvas);
             EngineHost.SetSerialized(metaCanvas, "resourceContainerGroup", resourceBar(canvas));
             diceBag(canvas);
+            var endless = text(canvas, "EndlessLevelButton", "Endless").gameObject;
+            EngineHost.SetSerialized(endless.AddComponent<EndlessLevelButton>(), "button", endless.AddComponent<Button>());
             child(canvas, "BackgroundDimming").AddComponent<BackgroundDimming>();
             EngineHost.SetSerialized(context, "dialogLayer", child(canvas, "Dialogs").transform);
         }
@@ -65,6 +72,78 @@ namespace Example
                 EngineHost.SetSerialized(container, name == "Diamond" ? "diamonds" : name.ToLower(), resource);
             }
             return container;
+        }
+
+        /// <summary>
+        /// A level: its context view, and under it the canvas with the health bar, skill charges,
+        /// locks and score, the place of the dice and the graveyard of the beaten monsters.
+        /// </summary>
+        private static void level()
+        {
+            var context = new GameObject("LevelContext").AddComponent<LevelContextView>();
+            var canvas = Scenes.canvas("LevelUICanvas");
+            canvas.transform.SetParent(context.transform, false);
+            var health = child(canvas, "HealthBar");
+            var healthBar = health.AddComponent<HealthBar>();
+            EngineHost.SetSerialized(healthBar, "text", text(health, "Health", ""));
+            EngineHost.SetSerialized(context, "healthBar", healthBar);
+            var charges = child(canvas, "SkillCharges");
+            var indicators = charges.AddComponent<SkillChargeIndicators>();
+            foreach (var type in new[] { "Magic", "Power", "Luck" })
+            {
+                var indicator = child(charges, type).AddComponent<SkillChargeIndicator>();
+                EngineHost.SetSerialized(indicator, "text", text(indicator.gameObject, "Charge", "0"));
+                EngineHost.SetSerialized(indicators, type.ToLower(), indicator);
+            }
+            EngineHost.SetSerialized(context, "skillChargeIndicators", indicators);
+            var locks = child(canvas, "Locks").AddComponent<LocksView>();
+            EngineHost.SetSerialized(locks, "locks", 3);
+            EngineHost.SetSerialized(locks, "count", text(locks.gameObject, "Count", "3"));
+            EngineHost.SetSerialized(context, "locksView", locks);
+            var challenge = child(canvas, "EndlessLevelChallenge").AddComponent<EndlessLevelChallengeView>();
+            EngineHost.SetSerialized(challenge, "score", text(challenge.gameObject, "Score", "0"));
+            EngineHost.SetSerialized(context, "dicePosition", child(context.gameObject, "Dice").transform);
+            EngineHost.SetSerialized(context, "graveyard", child(context.gameObject, "~Graveyard"));
+            EngineHost.SetSerialized(context, "dialogLayer", child(canvas, "Dialogs").transform);
+        }
+
+        /// <summary>The endless run's feature: its challenge, whose difficulty grows over ten levels.</summary>
+        private static Object endlessLevelFeature()
+        {
+            var challenge = ScriptableObject.CreateInstance<EndlessLevelChallenge>();
+            EngineHost.SetSerialized(challenge, "difficultyCurve", AnimationCurve.Linear(1, 1.1f, 10, 2));
+            var chest = new ItemTransformation();
+            EngineHost.SetSerialized(chest, "probability", 0.2f);
+            chest.TransformTo.Path = "Items/GoldenChest";
+            EngineHost.SetSerialized(challenge, "goldenChestReplace", new System.Collections.Generic.List<ItemTransformation> { chest });
+            var feature = ScriptableObject.CreateInstance<EndlessLevelFeature>();
+            EngineHost.SetSerialized(feature, "challenge", challenge);
+            return feature;
+        }
+
+        /// <summary>An endless level's end dialog: its banner, the run's score and the best one, and Continue.</summary>
+        private static GameObject levelEndDialog<D>(string name, string title, string bottom) where D : Dialog
+        {
+            var root = dialog<D>(name, title, "", bottom);
+            var view = root.GetComponent<D>();
+            var frame = root.transform.Find("Frame").gameObject;
+            EngineHost.SetSerialized(view, "banner", child(frame, "Banner").AddComponent<RollingBanner>());
+            var scores = child(frame, "Scores");
+            scores.AddComponent<HorizontalLayoutGroup>();
+            foreach (var score in new[] { "score", "highScore" })
+            {
+                var label = text(scores, char.ToUpper(score[0]) + score.Substring(1), "0");
+                label.gameObject.AddComponent<LayoutElement>();
+                label.gameObject.AddComponent<fertilizer.ui.AutoElementSize>();
+                EngineHost.SetSerialized(view, score, label);
+            }
+            if (view is EndlessLevelWinDialog)
+            {
+                var next = child(frame, "ContinueButton");
+                text(next, "Label", "Continue");
+                EngineHost.SetSerialized(view, "continueButton", next.AddComponent<Button>());
+            }
+            return root;
         }
 
         /// <summary>The dice bag: a scrolled container with a row for each type of die.</summary>

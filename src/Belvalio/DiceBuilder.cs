@@ -66,7 +66,8 @@ namespace Belvalio
 
 		public List<IDiceView> CreateDiceInUse(IDicePositioner positioner, List<Dice> dice, int defaultDiceLevel = 1)
 		{
-			return dice.OrderBy(d => positioner.GetPosition(d)).Select(d => Create(d.Name, d.Level > 0 ? d.Level : defaultDiceLevel)).ToList();
+			var placed = positioner == null ? dice : dice.OrderBy(d => positioner.GetPosition(d)).ToList();
+			return placed.Select(d => Create(d.Name, d.Level > 0 ? d.Level : defaultDiceLevel)).ToList();
 		}
 
 		public IDiceView Create(IDiceHandle diceHandle, List<IFace> faces)

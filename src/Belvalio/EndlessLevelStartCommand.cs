@@ -16,7 +16,7 @@ namespace Belvalio {
 
 			// A new run starts with the rules' health and the current lock count.
 			if (!progress.Started) {
-				progress.Start(BattleRules.Health, GameRecorder.Locks);
+				progress.Start(BattleRules.StartHealth, GameRecorder.Locks);
 			}
 
 			// Passes the difference to reach the saved health. For example, 10 shown and 7 saved
@@ -33,7 +33,7 @@ namespace Belvalio {
 			if (GameRecorder.Locks != progress.Locks) {
 				// Uses up locks above the saved count. For example, 5 available and 3 saved uses
 				// 2.
-				GameRecorder.UseLocks(GameRecorder.Locks - progress.Locks);
+				GameRecorder.UseLocks(GameRecorder.Locks - progress.Locks, true);
 			}
 
 			// A checkpoint records this as a newly played level. Otherwise the level is a retry

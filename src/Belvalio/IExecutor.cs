@@ -1,14 +1,10 @@
 using fertilizer;
 using fertilizer.unity;
-using fertilizer.pool;
 using strange.extensions.context.api;
 using strange.extensions.injector.impl;
 using strange.extensions.command.api;
 using strange.extensions.command.impl;
-using fertilizer.exception.strange;
 using strange.extensions.context.impl;
-using strange.extensions.dispatcher.eventdispatcher.api;
-using fertilizer.exception;
 using strange.extensions.injector.api;
 
 namespace Belvalio

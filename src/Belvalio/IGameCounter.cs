@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using fertilizer;
-using fertilizer.unity.extension; 
 using LitJson;
 
 namespace Belvalio

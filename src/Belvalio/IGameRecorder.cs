@@ -1,14 +1,10 @@
 using fertilizer;
 using fertilizer.io;
-using fertilizer.math;
-using fertilizer.rules;
 using LitJson;
 using strange.extensions.command.api;
 using System;
 using System.Collections.Generic;
-using fertilizer.pool;
 using strange.extensions.context.api;
-using strange.extensions.error.api;
 
 namespace Belvalio
 {
@@ -58,5 +54,10 @@ namespace Belvalio
         int TurnDamage { get; set; }
 
         GameResources Loot { get; }
+
+        /// <summary>
+        /// Multiplies the damage of the dice this turn.
+        /// </summary>
+        float StrengthModifier { get; set; }
     }
 }

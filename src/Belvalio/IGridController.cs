@@ -89,5 +89,9 @@ namespace Belvalio {
     bool Exists(params OccupantState[] states);
     bool Exists(Predicate<ITileOccupantView> filter = null);
     bool Exists<O>(Predicate<O> filter = null) where O : ITileOccupantView;
+    /// <summary>
+    /// Destroys every occupant and empties the grid.
+    /// </summary>
+    void ClearGrid();
   }
 }

@@ -12,5 +12,12 @@ namespace Belvalio
 		[JsonName("skipTimeMachine")] public bool SkipTimeMachine { get; set; }
 		[JsonName("bossLevel")] public bool BossLevel { get; set; }
 		[JsonName("forceMultiplier")] public float ForceMultiplier { get; set; }
+
+		/// <summary>
+		/// Lets go of what the level loaded; a level of the data loads nothing of its own.
+		/// </summary>
+		public void Unload()
+		{
+		}
 	}
 }

@@ -30,6 +30,7 @@ namespace Belvalio
 			Progression = new Progression();
 			Messages = new List<ReadMessage>();
 			EndlessLevel = new EndlessLevelProgress();
+			EndlessLevelBest = new EndlessLevelProgress();
 			MaxEnergy = 30;
 			Energy = 30;
 		}

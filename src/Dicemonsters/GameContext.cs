@@ -1,11 +1,15 @@
 using strange.extensions.context.impl;
 using Belvalio;
+using fertilizer;
 using fertilizer.context;
 using fertilizer.io;
 using fertilizer.analytics;
 using fertilizer.payments;
 using fertilizer.sync;
+using fertilizer.network;
+using fertilizer.unity;
 using fertilizer.util;
+using System.Collections.Generic;
 using LitJson;
 using UnityEngine;
 using strange.extensions.promise.api;
@@ -40,6 +44,7 @@ namespace Dicemonsters
             mapSettings();
             mapDialogs();
             mapDice();
+            mapLevels();
         }
 
         private static IPromise<T> resolved<T>(T value)
@@ -116,6 +121,29 @@ namespace Dicemonsters
             dialogs.Bind<IMissingResourcesDialog>("Dialogs/MissingResourcesDialog");
             commandBinder.Bind<MissingResourcesDialogSignal>().To<MissingResourcesDialogCommand>();
             mediationBinder.Bind<MissingResourcesDialog>().To<MissingResourcesDialogMediator>();
+        }
+
+        /// <summary>
+        /// The levels: the meta recorder, the loading of level scenes and the endless run.
+        /// </summary>
+        private void mapLevels()
+        {
+            injectionBinder.Bind<IMetaRecorder>().To<MetaRecorder>().ToSingleton().CrossContext();
+            var metaRecorder = injectionBinder.GetInstance<IMetaRecorder>();
+            injectionBinder.Bind<Provider<SelectedLevel>>().ToValue((Provider<SelectedLevel>)(() => metaRecorder.SelectedLevel)).CrossContext();
+            injectionBinder.Bind<IUnityLevelLoader>().To<UnityLevelLoader>().ToSingleton().CrossContext();
+            injectionBinder.Bind<IServerTime>().To<ServerTime>().ToSingleton().CrossContext();
+            injectionBinder.Bind<ILeanTween>().To<UnityLeanTween>().ToSingleton().CrossContext();
+            injectionBinder.Bind<IRandomizer>().To<Randomizer>().ToSingleton().CrossContext();
+            injectionBinder.Bind<ShowSagaMapSignal>().ToSingleton().CrossContext();
+            injectionBinder.Bind<List<IDiceView>>().ToValue(injectionBinder.GetInstance<IDiceBuilder>().Dice).CrossContext();
+            mediationBinder.Bind<LoadingScreen>().To<LoadingScreenMediator>();
+
+            var feature = Resources.Load<EndlessLevelFeature>("Features/EndlessLevelFeature");
+            injectionBinder.Bind<IEndlessLevelFeature>().ToValue(feature).CrossContext();
+            injectionBinder.Bind<IEndlessLevelChallenge>().ToValue(feature.Challenge).CrossContext();
+            injectionBinder.Bind<IEndlessLevelPicker>().To<EndlessLevelPicker>().ToSingleton().CrossContext();
+            mediationBinder.Bind<EndlessLevelButton>().To<EndlessLevelButtonMediator>();
         }
 
         private void mapDialogs()

@@ -38,8 +38,16 @@ namespace Dicemonsters
             get { return metaUICanvas; }
         }
 
+        private static MainContextView running;
+
         private void Awake()
         {
+            if (running != null)
+            {
+                // Back from a level: the game's context starts again with this scene.
+                DestroyImmediate(running.gameObject);
+            }
+            running = this;
             DontDestroyOnLoad(gameObject);
             context = new GameContext(this);
             ActiveSceneContext = context;

@@ -333,6 +333,18 @@ namespace UnityEngine
         }
     }
 
+    /// <summary>An image; none is drawn here.</summary>
+    public class Texture : Object
+    {
+    }
+
+    /// <summary>A box in space, by its centre and size.</summary>
+    public struct Bounds
+    {
+        public Vector3 center;
+        public Vector3 size;
+    }
+
     public sealed class AudioClip : Object
     {
     }

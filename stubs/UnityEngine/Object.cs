@@ -8,6 +8,15 @@ using System.Linq;
 
 namespace UnityEngine
 {
+    /// <summary>An asset made in code or loaded as a resource; it lives in no scene.</summary>
+    public class ScriptableObject : Object
+    {
+        public static T CreateInstance<T>() where T : ScriptableObject
+        {
+            return (T)Activator.CreateInstance(typeof(T), true);
+        }
+    }
+
     public class Object
     {
         private string objectName = string.Empty;
