@@ -24,6 +24,8 @@ namespace Example
             EngineHost.RegisterResource("Dialogs/FirstPurchaseDialog", () => dialog<FirstPurchaseDialog>("FirstPurchaseDialog", "Special offer", "Your first purchase comes with a bonus.", "Buy"));
             EngineHost.RegisterResource("Dialogs/DiceBagInfoDialog", diceBagInfoDialog);
             EngineHost.RegisterResource("Dialogs/MissingResourcesDialog", missingResourcesDialog);
+            EngineHost.RegisterResource("Dialogs/WelcomeBonusDialog", welcomeBonusDialog);
+            EngineHost.RegisterResource("Dialogs/WelcomeMessageDialog", welcomeMessageDialog);
             EngineHost.RegisterResource("UI/DiceBagItem", diceBagItem);
             EngineHost.RegisterResource("UI/DiceLevelUpNotification", () => child(null, "DiceLevelUpNotification").AddComponent<DiceLevelUpNotification>().gameObject);
             foreach (var name in new[] { "Warrior", "Knight", "Wizard", "Witch", "Rogue", "Gambler", "Peasant" })
@@ -262,6 +264,51 @@ namespace Example
                 var notReached = child(meter, "NotReached" + i);
                 text(notReached, "Level", "");
                 set("evolutionNotReached" + i, notReached.AddComponent<Image>());
+            }
+            return root;
+        }
+
+        /// <summary>A welcome dialog: the event's title and description.</summary>
+        private static GameObject welcomeDialog<D>(string name, string bottom, out D view, out GameObject frame) where D : Dialog
+        {
+            var root = dialog<D>(name, "Welcome", "", bottom);
+            view = root.GetComponent<D>();
+            frame = root.transform.Find("Frame").gameObject;
+            EngineHost.SetSerialized(view, "eventTitle", text(frame, "EventTitle", ""));
+            EngineHost.SetSerialized(view, "eventDescription", text(frame, "EventDescription", ""));
+            return root;
+        }
+
+        /// <summary>The bonus event's welcome: its offer, glow, lightnings and the time left.</summary>
+        private static GameObject welcomeBonusDialog()
+        {
+            WelcomeBonusDialog view;
+            GameObject frame;
+            var root = welcomeDialog("WelcomeBonusDialog", "OK", out view, out frame);
+            EngineHost.SetSerialized(view, "glow", child(frame, "Glow").AddComponent<Image>());
+            var lightnings = child(frame, "Lightnings");
+            child(lightnings, "Lightning").AddComponent<Image>();
+            EngineHost.SetSerialized(view, "lightnings", lightnings.transform);
+            EngineHost.SetSerialized(view, "bonusImage", child(frame, "BonusImage").AddComponent<Image>());
+            EngineHost.SetSerialized(view, "bonusAmount", text(frame, "BonusAmount", ""));
+            var time = child(frame, "TimeLeft").AddComponent<TimeLeft>();
+            EngineHost.SetSerialized(time, "text", text(time.gameObject, "Time", ""));
+            EngineHost.SetSerialized(view, "timeLeft", time);
+            return root;
+        }
+
+        /// <summary>The message event's welcome: a row with icon and amount for each resource.</summary>
+        private static GameObject welcomeMessageDialog()
+        {
+            WelcomeMessageDialog view;
+            GameObject frame;
+            var root = welcomeDialog("WelcomeMessageDialog", "Claim", out view, out frame);
+            foreach (var resource in new[] { "basic", "rare", "gold", "diamonds" })
+            {
+                var row = child(frame, char.ToUpper(resource[0]) + resource.Substring(1));
+                EngineHost.SetSerialized(view, resource, row.transform);
+                EngineHost.SetSerialized(view, resource + "Amount", text(row, "Amount", ""));
+                EngineHost.SetSerialized(view, resource + "Icon", child(row, "Icon").AddComponent<Image>());
             }
             return root;
         }

@@ -10,6 +10,7 @@ using fertilizer.network;
 using fertilizer.unity;
 using fertilizer.util;
 using System.Collections.Generic;
+using System.Linq;
 using LitJson;
 using UnityEngine;
 using strange.extensions.promise.api;
@@ -45,6 +46,26 @@ namespace Dicemonsters
             mapDialogs();
             mapDice();
             mapLevels();
+            mapLiveEvents();
+        }
+
+        /// <summary>
+        /// The welcome dialog of each live event of the data that runs now, unless the player
+        /// has already seen it in its current period.
+        /// </summary>
+        public void Welcome()
+        {
+            var now = injectionBinder.GetInstance<IServerTime>().CurrentTime;
+            var player = injectionBinder.GetInstance<ISyncable<Player>>().Data;
+            var dispatcher = injectionBinder.GetInstance<IWelcomeDispatcher>();
+            foreach (var liveEvent in injectionBinder.GetInstance<List<ILiveEvent>>().Where(e => e.GetStatus(now) == EventStatus.Active))
+            {
+                var period = liveEvent.GetCurrentPeriod(now);
+                if (!player.Messages.Exists(m => m.Id == liveEvent.Id && m.Period == period))
+                {
+                    dispatcher.Dispatch(liveEvent, period);
+                }
+            }
         }
 
         private static IPromise<T> resolved<T>(T value)
@@ -144,6 +165,23 @@ namespace Dicemonsters
             injectionBinder.Bind<IEndlessLevelChallenge>().ToValue(feature.Challenge).CrossContext();
             injectionBinder.Bind<IEndlessLevelPicker>().To<EndlessLevelPicker>().ToSingleton().CrossContext();
             mediationBinder.Bind<EndlessLevelButton>().To<EndlessLevelButtonMediator>();
+        }
+
+        /// <summary>
+        /// The live events of the data and their welcome dialogs.
+        /// </summary>
+        private void mapLiveEvents()
+        {
+            injectionBinder.Bind<List<ILiveEvent>>().ToValue(LiveEvent.Read(data("Settings/LiveEvents"))).CrossContext();
+            injectionBinder.Bind<IPromise<IServerTime>>().ToValue(resolved(injectionBinder.GetInstance<IServerTime>())).CrossContext();
+            injectionBinder.Bind<IWelcomeDispatcher>().To<WelcomeDispatcher>().ToSingleton().CrossContext();
+            var dialogs = injectionBinder.GetInstance<DialogBinder>();
+            dialogs.Bind<IWelcomeBonusDialog>("Dialogs/WelcomeBonusDialog");
+            commandBinder.Bind<WelcomeBonusDialogSignal>().To<WelcomeBonusDialogCommand>();
+            mediationBinder.Bind<WelcomeBonusDialog>().To<WelcomeBonusDialogMediator>();
+            dialogs.Bind<IWelcomeMessageDialog>("Dialogs/WelcomeMessageDialog");
+            commandBinder.Bind<WelcomeMessageDialogSignal>().To<WelcomeMessageDialogCommand>();
+            mediationBinder.Bind<WelcomeMessageDialog>().To<WelcomeMessageDialogMediator>();
         }
 
         private void mapDialogs()

@@ -53,5 +53,13 @@ namespace Dicemonsters
             ActiveSceneContext = context;
             context.Start();
         }
+
+        /// <summary>
+        /// Once the meta screen is up, the running live events welcome the player.
+        /// </summary>
+        private void Start()
+        {
+            ((GameContext)context).Welcome();
+        }
     }
 }
