@@ -26,6 +26,8 @@ namespace Example
             EngineHost.RegisterResource("Dialogs/MissingResourcesDialog", missingResourcesDialog);
             EngineHost.RegisterResource("Dialogs/WelcomeBonusDialog", welcomeBonusDialog);
             EngineHost.RegisterResource("Dialogs/WelcomeMessageDialog", welcomeMessageDialog);
+            EngineHost.RegisterResource("Dialogs/RewardDialog", rewardDialog);
+            EngineHost.RegisterResource("Dialogs/EnergyRefillDialog", energyRefillDialog);
             EngineHost.RegisterResource("UI/DiceBagItem", diceBagItem);
             EngineHost.RegisterResource("UI/DiceLevelUpNotification", () => child(null, "DiceLevelUpNotification").AddComponent<DiceLevelUpNotification>().gameObject);
             foreach (var name in new[] { "Warrior", "Knight", "Wizard", "Witch", "Rogue", "Gambler", "Peasant" })
@@ -58,10 +60,10 @@ namespace Example
         {
             var bar = child(canvas, "ResourceBar");
             var container = bar.AddComponent<ResourceContainer>();
-            foreach (var name in new[] { "Basic", "Rare", "Gold", "Diamond" })
+            foreach (var name in new[] { "Basic", "Rare", "Gold", "Diamond", "Energy" })
             {
                 var item = child(bar, name);
-                var resource = item.AddComponent<SingleResource>();
+                var resource = name == "Energy" ? item.AddComponent<EnergyParticles>() : item.AddComponent<SingleResource>();
                 EngineHost.SetSerialized(resource, "amountText", text(item, "Amount", "0"));
                 var attractor = item.AddComponent<fertilizer.unity.ParticleAttractor>();
                 EngineHost.SetSerialized(attractor, "acceleration", 1.05f);
@@ -71,7 +73,10 @@ namespace Example
                 var particles = child(item, "Particles").AddComponent<ParticleSystem>();
                 particles.startSpeed = 300;
                 EngineHost.SetSerialized(resource, "particles", particles);
-                EngineHost.SetSerialized(container, name == "Diamond" ? "diamonds" : name.ToLower(), resource);
+                if (name != "Energy")
+                {
+                    EngineHost.SetSerialized(container, name == "Diamond" ? "diamonds" : name.ToLower(), resource);
+                }
             }
             return container;
         }
@@ -310,6 +315,42 @@ namespace Example
                 EngineHost.SetSerialized(view, resource + "Amount", text(row, "Amount", ""));
                 EngineHost.SetSerialized(view, resource + "Icon", child(row, "Icon").AddComponent<Image>());
             }
+            return root;
+        }
+
+        /// <summary>The reward dialog: an item for each kind of reward, showing its amount.</summary>
+        private static GameObject rewardDialog()
+        {
+            var root = dialog<RewardDialog>("RewardDialog", "Your reward", "", "Claim");
+            var frame = root.transform.Find("Frame").gameObject;
+            foreach (var item in new[] { "diamondItem", "goldItem", "basicItem", "rareItem", "energyItem" })
+            {
+                var shown = child(frame, char.ToUpper(item[0]) + item.Substring(1));
+                text(shown, "Amount", "");
+                EngineHost.SetSerialized(root.GetComponent<RewardDialog>(), item, shown);
+            }
+            EngineHost.SetSerialized(root.GetComponent<RewardDialog>(), "diceItem", child(frame, "DiceItem").AddComponent<UnityStandardAssets.Utility.AutoMoveAndRotate>());
+            return root;
+        }
+
+        /// <summary>The energy refill dialog: fill for diamonds, buy diamonds, or watch an ad.</summary>
+        private static GameObject energyRefillDialog()
+        {
+            var root = dialog<EnergyRefillDialog>("EnergyRefillDialog", "Out of energy", "Fill your energy to play on.", "Later");
+            var view = root.GetComponent<EnergyRefillDialog>();
+            var frame = root.transform.Find("Frame").gameObject;
+            foreach (var button in new[] { "actionButton", "buyButton", "watchAdButton" })
+            {
+                var shown = child(frame, char.ToUpper(button[0]) + button.Substring(1));
+                EngineHost.SetSerialized(view, button, shown.AddComponent<Button>());
+                var label = text(shown, "Label", button == "actionButton" ? "Fill" : button == "buyButton" ? "Buy diamonds" : "Watch an ad");
+                if (button != "watchAdButton")
+                {
+                    EngineHost.SetSerialized(view, button == "actionButton" ? "actionPrice" : "buyAmount", text(label.gameObject, "Amount", ""));
+                }
+            }
+            EngineHost.SetSerialized(view, "diamonds", text(frame, "Diamonds", ""));
+            EngineHost.SetSerialized(view, "particleStartTransform", child(frame, "ParticleStart").transform);
             return root;
         }
 

@@ -1,13 +1,10 @@
 using System;
 using fertilizer.ads;
-using fertilizer.atlas;
 using fertilizer.payments;
 using UnityEngine;
 using UnityEngine.UI;
 using fertilizer.analytics;
-using fertilizer.ioc;
 using FyberPlugin;
-using Belvalio.GameActions;
 
 namespace Belvalio
 {
@@ -40,7 +37,7 @@ namespace Belvalio
             int actionDiamondPrice = ResourcePriceSettings().EnergyFillPrice;
             GameResources price = new GameResources(0, actionDiamondPrice);
             // reduce diamonds
-            var success = InventoryController.Consume(price, ResourceSink.FILLENERGY, null, null);
+            var success = InventoryController.Consume(price, ResourceSink.FILLENERGY, (IEpisode)null, null);
             Diamonds.Change(-actionDiamondPrice);
             // Tops energy up to exactly the maximum, e.g. max 30 and energy 12 adds 18.
             int requestValue = Player.Data.MaxEnergy - Player.Data.Energy;

@@ -27,7 +27,8 @@ namespace Belvalio
 		FILLENERGY,
 		WATCHTOPLAY,
 		LIVEEVENTMESSAGE,
-		OFFER
+		OFFER,
+		IAP
 	}
 
 	/// <summary>

@@ -5,7 +5,6 @@ using fertilizer;
 using fertilizer.sync;
 using UnityEngine.UI;
 using strange.extensions.mediation.impl;
-using Belvalio.Rewards.IAP;
 using strange.extensions.signal.impl;
 using strange.extensions.command.impl;
 using UnityStandardAssets.Utility;

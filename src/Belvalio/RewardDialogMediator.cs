@@ -1,6 +1,4 @@
 using fertilizer.sync;
-using Belvalio.Api;
-using Belvalio.Rewards.General;
 using strange.extensions.mediation.impl;
 using UnityEngine;
 
@@ -44,7 +42,7 @@ namespace Belvalio
 		{
 			// A new reward is rolled on every open. Clearing the listeners first stops an earlier
 			// open's handler from claiming its old reward again.
-			var reward = RewardRandomizer.GetReward();
+			var reward = RewardRandomizer.GetReward(null);
 			View.ActivateReward(reward.Resources, reward.Energy);
 
 			View.Button.onClick.RemoveAllListeners();

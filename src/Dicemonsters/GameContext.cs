@@ -1,6 +1,7 @@
 using strange.extensions.context.impl;
 using Belvalio;
 using fertilizer;
+using fertilizer.ads;
 using fertilizer.context;
 using fertilizer.io;
 using fertilizer.analytics;
@@ -47,6 +48,7 @@ namespace Dicemonsters
             mapDice();
             mapLevels();
             mapLiveEvents();
+            mapRewards();
         }
 
         /// <summary>
@@ -182,6 +184,24 @@ namespace Dicemonsters
             dialogs.Bind<IWelcomeMessageDialog>("Dialogs/WelcomeMessageDialog");
             commandBinder.Bind<WelcomeMessageDialogSignal>().To<WelcomeMessageDialogCommand>();
             mediationBinder.Bind<WelcomeMessageDialog>().To<WelcomeMessageDialogMediator>();
+        }
+
+        /// <summary>
+        /// The reward dialog, the energy and its refill dialog, and the ads.
+        /// </summary>
+        private void mapRewards()
+        {
+            injectionBinder.Bind<IRewardSettings>().ToValue(new RewardSettings(data("Settings/Rewards"))).CrossContext();
+            injectionBinder.Bind<IRewardRandomizer>().To<RewardRandomizer>().ToSingleton().CrossContext();
+            injectionBinder.Bind<IVideoAds>().To<FyberAds>().ToSingleton().CrossContext();
+            mediationBinder.Bind<EnergyParticles>().To<EnergyParticlesMediator>();
+            var dialogs = injectionBinder.GetInstance<DialogBinder>();
+            dialogs.Bind<IRewardDialog>("Dialogs/RewardDialog");
+            commandBinder.Bind<RewardDialogSignal>().To<RewardDialogCommand>();
+            mediationBinder.Bind<RewardDialog>().To<RewardDialogMediator>();
+            dialogs.Bind<IEnergyRefillDialog>("Dialogs/EnergyRefillDialog");
+            commandBinder.Bind<EnergyRefillDialogSignal>().To<EnergyRefillDialogCommand>();
+            mediationBinder.Bind<EnergyRefillDialog>().To<EnergyRefillDialogMediator>();
         }
 
         private void mapDialogs()
