@@ -28,6 +28,7 @@ namespace Example
             EngineHost.RegisterResource("Dialogs/WelcomeMessageDialog", welcomeMessageDialog);
             EngineHost.RegisterResource("Dialogs/RewardDialog", rewardDialog);
             EngineHost.RegisterResource("Dialogs/EnergyRefillDialog", energyRefillDialog);
+            EngineHost.RegisterResource("Dialogs/CheatDialog", cheatDialog);
             EngineHost.RegisterResource("UI/DiceBagItem", diceBagItem);
             EngineHost.RegisterResource("UI/DiceLevelUpNotification", () => child(null, "DiceLevelUpNotification").AddComponent<DiceLevelUpNotification>().gameObject);
             foreach (var name in new[] { "Warrior", "Knight", "Wizard", "Witch", "Rogue", "Gambler", "Peasant" })
@@ -49,6 +50,7 @@ namespace Example
             EngineHost.SetSerialized(context, "metaUICanvas", metaCanvas);
             EngineHost.SetSerialized(metaCanvas, "resourceContainerGroup", resourceBar(canvas));
             diceBag(canvas);
+            text(canvas, "OptionsButton", "Options").gameObject.AddComponent<OptionsButton>();
             var endless = text(canvas, "EndlessLevelButton", "Endless").gameObject;
             EngineHost.SetSerialized(endless.AddComponent<EndlessLevelButton>(), "button", endless.AddComponent<Button>());
             child(canvas, "BackgroundDimming").AddComponent<BackgroundDimming>();
@@ -351,6 +353,14 @@ namespace Example
             }
             EngineHost.SetSerialized(view, "diamonds", text(frame, "Diamonds", ""));
             EngineHost.SetSerialized(view, "particleStartTransform", child(frame, "ParticleStart").transform);
+            return root;
+        }
+
+        /// <summary>The cheat dialog: its items go in its content.</summary>
+        private static GameObject cheatDialog()
+        {
+            var root = dialog<judo.CheatDialog>("CheatDialog", "", "", "");
+            EngineHost.SetSerialized(root.GetComponent<judo.CheatDialog>(), "content", child(root.transform.Find("Frame").gameObject, "Content").transform);
             return root;
         }
 

@@ -53,9 +53,12 @@ namespace Belvalio
 			get { return Dice.Where(d => d.Selected).ToList(); }
 		}
 
-		public bool IsAnySelected
+		/// <summary>
+		/// Whether a die of these names is selected.
+		/// </summary>
+		public bool IsAnySelected(List<string> names)
 		{
-			get { return Dice.Any(d => d.Selected); }
+			return Dice.Any(d => d.Selected && names.Contains(d.Name));
 		}
 
 		public Dice Find(string name)

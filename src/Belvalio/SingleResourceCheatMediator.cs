@@ -36,7 +36,7 @@ namespace Belvalio
             {
                 mods.Add(new CheatMiniTextButton<int>((value).ToString(), changeResource, value, true, false));
             }
-            CheatDialog.Dispatch(gameObject.name, new List<ICheatItem> { new CheatButtonGroup<CheatMiniTextButton<int>, int>("Mods", mods) }, Player.SaveNow);
+            CheatDialog.Dispatch(gameObject.name, new List<ICheatItem> { new CheatButtonGroup<CheatMiniTextButton<int>, int>("Mods", mods) }, () => Player.SaveNow());
         }
 
         /// <summary>

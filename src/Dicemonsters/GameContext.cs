@@ -1,5 +1,7 @@
 using strange.extensions.context.impl;
 using Belvalio;
+using Belvalio.Cheat;
+using judo;
 using fertilizer;
 using fertilizer.ads;
 using fertilizer.context;
@@ -49,6 +51,7 @@ namespace Dicemonsters
             mapLevels();
             mapLiveEvents();
             mapRewards();
+            mapCheats();
         }
 
         /// <summary>
@@ -118,7 +121,7 @@ namespace Dicemonsters
             injectionBinder.Bind<ResourcesChangedSignal>().ToSingleton().CrossContext();
             injectionBinder.Bind<EnergyChangedSignal>().ToSingleton().CrossContext();
             mediationBinder.Bind<ResourceContainer>().To<ResourceContainerMediator>();
-            mediationBinder.Bind<SingleResource>().To<SingleResourceMediator>();
+            mediationBinder.Bind<SingleResource>().To<SingleResourceCheatMediator>();
         }
 
         /// <summary>
@@ -134,12 +137,12 @@ namespace Dicemonsters
             injectionBinder.Bind<DiceLevelChangedSignal>().ToSingleton().CrossContext();
             injectionBinder.Bind<DiceBagInfoStateSignal>().ToSingleton().CrossContext();
             mediationBinder.Bind<DiceBag>().To<DiceBagMediator>();
-            mediationBinder.Bind<DiceBagItem>().To<DiceBagItemMediator>();
+            mediationBinder.Bind<DiceBagItem>().To<DiceBagItemCheatMediator>();
 
             var dialogs = injectionBinder.GetInstance<DialogBinder>();
             dialogs.Bind<IDiceBagInfoDialog>("Dialogs/DiceBagInfoDialog");
             commandBinder.Bind<DiceBagInfoSignal>().To<DiceBagInfoDialogCommand>();
-            mediationBinder.Bind<DiceBagInfoDialog>().To<DiceBagInfoDialogMediator>();
+            mediationBinder.Bind<DiceBagInfoDialog>().To<DiceBagInfoDialogCheatMediator>();
 
             dialogs.Bind<IMissingResourcesDialog>("Dialogs/MissingResourcesDialog");
             commandBinder.Bind<MissingResourcesDialogSignal>().To<MissingResourcesDialogCommand>();
@@ -202,6 +205,19 @@ namespace Dicemonsters
             dialogs.Bind<IEnergyRefillDialog>("Dialogs/EnergyRefillDialog");
             commandBinder.Bind<EnergyRefillDialogSignal>().To<EnergyRefillDialogCommand>();
             mediationBinder.Bind<EnergyRefillDialog>().To<EnergyRefillDialogMediator>();
+        }
+
+        /// <summary>
+        /// The cheats: a long press opens their dialog; the options button's cheats are always on,
+        /// the others only while the cheats are turned on.
+        /// </summary>
+        private void mapCheats()
+        {
+            injectionBinder.Bind<IAppResumeController>().To<AppResumeController>().ToSingleton().CrossContext();
+            injectionBinder.GetInstance<DialogBinder>().Bind<CheatDialog>("Dialogs/CheatDialog");
+            commandBinder.Bind<CheatDialogSignal>().To<CheatDialogCommand>();
+            mediationBinder.Bind<CheatDialog>().To<DialogMediator<CheatDialog>>();
+            mediationBinder.Bind<OptionsButton>().To<OptionsButtonCheatMediator>();
         }
 
         private void mapDialogs()

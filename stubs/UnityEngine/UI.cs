@@ -144,6 +144,9 @@ namespace UnityEngine.EventSystems
 
         public GameObject pointerPress { get; set; }
         public Vector2 position { get; set; }
+
+        /// <summary>Whether releasing the press clicks; a pointer-up handler may clear it.</summary>
+        public bool eligibleForClick { get; set; }
     }
 
     public abstract class UIBehaviour : MonoBehaviour
