@@ -109,6 +109,9 @@ namespace Example
             EngineHost.SetSerialized(locks, "locks", 3);
             EngineHost.SetSerialized(locks, "count", text(locks.gameObject, "Count", "3"));
             EngineHost.SetSerialized(context, "locksView", locks);
+            var combo = child(canvas, "ComboText").AddComponent<AnimatedText>();
+            EngineHost.SetSerialized(combo, "text", text(combo.gameObject, "Text", ""));
+            EngineHost.SetSerialized(combo, "showEffect", combo.gameObject.AddComponent<Effect>());
             var challenge = child(canvas, "EndlessLevelChallenge").AddComponent<EndlessLevelChallengeView>();
             EngineHost.SetSerialized(challenge, "score", text(challenge.gameObject, "Score", "0"));
             EngineHost.SetSerialized(context, "dicePosition", child(context.gameObject, "Dice").transform);

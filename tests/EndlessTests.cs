@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using Belvalio;
 using fertilizer.context;
 using fertilizer.sync;
@@ -13,29 +12,6 @@ namespace Tests
 {
     public class EndlessTests : EngineTest
     {
-        /// <summary>The battle's monsters, which the battle would put on the grid and destroy.</summary>
-        public class Monster : DispatchProxy
-        {
-            private bool ignore;
-            private object location;
-
-            public static IMonsterView Make(bool ignoreLevelEnd)
-            {
-                var monster = Create<IMonsterView, Monster>();
-                ((Monster)(object)monster).ignore = ignoreLevelEnd;
-                return monster;
-            }
-
-            protected override object Invoke(MethodInfo method, object[] args)
-            {
-                if (method.Name == "get_IgnoreLevelEnd") return ignore;
-                if (method.Name == "set_Location") location = args[0];
-                if (method.Name == "get_Location") return location;
-                var type = method.ReturnType;
-                return type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
-            }
-        }
-
         private static Player player
         {
             get { return binder.GetInstance<ISyncable<Player>>().Data; }
@@ -162,8 +138,8 @@ namespace Tests
             binder.GetInstance<SkillChargedSignal>().Dispatch(die("Wizard"), false, 2);
             binder.GetInstance<IGameRecorder>().UseLocks(1, true);
             var destroyed = binder.GetInstance<OccupantDestroyedSignal>();
-            destroyed.Dispatch(Monster.Make(false));
-            destroyed.Dispatch(Monster.Make(true));
+            destroyed.Dispatch(Fake.Of<IMonsterView>());
+            destroyed.Dispatch(Fake.Of<IMonsterView>("IgnoreLevelEnd", true));
             binder.GetInstance<RollEndSignal>().Dispatch(null);
             Assert.Equal("11", shown("Score"));
 
@@ -174,7 +150,7 @@ namespace Tests
             Assert.Equal(1, player.EndlessLevel.Rolls);
             Assert.Contains("LevelContext/LevelUICanvas/Dialogs/EndlessLevelWinDialog(Clone)/Frame/Scores/Score: 11", EngineHost.VisibleTexts());
             var grid = binder.GetInstance<IGridController>();
-            var monster = Monster.Make(false);
+            var monster = Fake.Of<IMonsterView>();
             grid.AddOccupant(new fertilizer.geom.Coordinate(), monster);
             EngineHost.Click("ContinueButton");
             EngineHost.RunFrames(30);
@@ -196,7 +172,7 @@ namespace Tests
         public void ALossThatBeatsTheBestKeepsItAndResetsTheRunAnotherIsRetriedAsARestart()
         {
             startRun();
-            binder.GetInstance<OccupantDestroyedSignal>().Dispatch(Monster.Make(false));
+            binder.GetInstance<OccupantDestroyedSignal>().Dispatch(Fake.Of<IMonsterView>());
             binder.GetInstance<ILevelEnder>().EndLevel(false);
             EngineHost.Settle();
 

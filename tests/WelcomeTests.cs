@@ -64,7 +64,7 @@ namespace Tests
             dispatcher.Dispatch(liveEvent<MessageLiveEvent>("{\"id\":\"empty\",\"title\":\"T\",\"description\":\"D\",\"start\":\"2020-01-01T00:00:00Z\",\"end\":\"2040-01-01T00:00:00Z\",\"reward\":{\"basic\":0,\"rare\":0,\"gold\":0,\"diamonds\":0}}"), 0);
             Assert.Equal(new[] { "Diamonds/Amount: 1" }, dialog("WelcomeMessageDialog").Where(t => t.Contains("Amount")));
 
-            var other = System.Reflection.DispatchProxy.Create<ILiveEvent, EndlessTests.Monster>();
+            var other = Fake.Of<ILiveEvent>();
             Assert.Throws<KeyNotFoundException>(() => dispatcher.Dispatch(other, 0));
         }
 

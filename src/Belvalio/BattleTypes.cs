@@ -23,6 +23,17 @@ namespace Belvalio
 	{
 	}
 
+	public enum PhaseTime
+	{
+	}
+
+	/// <summary>
+	/// How a combo of one face type changes the battle.
+	/// </summary>
+	public class ComboMod
+	{
+	}
+
 	/// <summary>
 	/// The settings of a grid occupant.
 	/// </summary>

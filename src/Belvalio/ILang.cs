@@ -2542,6 +2542,10 @@ namespace Belvalio
 
 		string ExtraHealth(int heal);
 
+		string ExtraAttacks(int attacks);
+
+		string ExtraDamage(float multiplier);
+
 		string MoreHealth(int health);
 
 		string EnemiesLeft(int enemies);

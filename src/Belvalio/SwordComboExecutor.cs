@@ -30,7 +30,7 @@ namespace Belvalio
 			{
 				// Rounded up, so any fractional Mod grants a whole extra attack.
 				int extraAttacks = Mathf.CeilToInt(combo.Mod);
-				var swords = gameRecorder.Dice.Where(d => d.Is(FaceType.STRENGTH)).ToList();
+				var swords = gameRecorder.Dice.Where(d => d.Is(FaceType.Sword)).ToList();
 				for (var i = 0; i < extraAttacks; i++)
 				{
 					// Indexes one strength die per extra attack, so there must be at least as many

@@ -5,8 +5,8 @@ using UnityEngine;
 namespace Dicemonsters
 {
     /// <summary>
-    /// The context of a level scene: binds the level's parts, and those that the selected level's
-    /// parameters name (ender, balancer, dice builder, start command), makes the level's dice,
+    /// The context of a level scene: binds the level's parts (the combo executors by their face
+    /// type), and those that the selected level's parameters name (ender, balancer, dice builder, start command), makes the level's dice,
     /// fills the health bar and runs the start command.
     /// </summary>
     public class LevelContext : SceneContext
@@ -38,6 +38,10 @@ namespace Dicemonsters
             injectionBinder.Bind<OccupantDestroyedSignal>().ToSingleton();
             injectionBinder.Bind<RollEndSignal>().ToSingleton();
             commandBinder.Bind<SkillChargedSignal>().To<ChargeSkillCommand>();
+            commandBinder.Bind<DamageSignal>().To<DamageCommand>();
+            commandBinder.Bind<AnimatedTextSignal>().To<AnimatedTextCommand>();
+            injectionBinder.Bind<IComboExecutor>().To<ShieldComboExecutor>().ToName(FaceType.Shield);
+            injectionBinder.Bind<IComboExecutor>().To<SwordComboExecutor>().ToName(FaceType.Sword);
             commandBinder.Bind<LevelStartSignal>().To(parameters.StartCommandType);
             mediationBinder.Bind<EndlessLevelChallengeView>().To<EndlessLevelChallengeMediator>();
 
