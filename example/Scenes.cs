@@ -53,6 +53,14 @@ namespace Example
             text(canvas, "OptionsButton", "Options").gameObject.AddComponent<OptionsButton>();
             var endless = text(canvas, "EndlessLevelButton", "Endless").gameObject;
             EngineHost.SetSerialized(endless.AddComponent<EndlessLevelButton>(), "button", endless.AddComponent<Button>());
+            EngineHost.SetSerialized(endless.AddComponent<fertilizer.ui.ButtonSound>(), "onClick", new AudioClip { name = "Click" });
+            var cost = text(endless, "EnergyCost", "");
+            EngineHost.SetSerialized(cost.gameObject.AddComponent<EnergyCostPopulator>(), "costText", cost);
+            var meter = child(canvas, "StrengthMeter").AddComponent<PrelevelStrengthMeter>();
+            EngineHost.SetSerialized(meter, "strengthFillImage", child(meter.gameObject, "Fill").AddComponent<Image>());
+            var title = text(canvas, "DiceBagTitle", "").gameObject.AddComponent<TextLocalizer>();
+            EngineHost.SetSerialized(title, "key", "DiceBagTitle");
+            EngineHost.SetSerialized(title, "textMode", TextLocalizer.Mode.FirstUpper);
             child(canvas, "BackgroundDimming").AddComponent<BackgroundDimming>();
             EngineHost.SetSerialized(context, "dialogLayer", child(canvas, "Dialogs").transform);
         }

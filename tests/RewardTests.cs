@@ -88,7 +88,7 @@ namespace Tests
             var binder = start(new GameResources(), 1);
             var meta = binder.GetInstance<IMetaRecorder>();
             meta.SelectLevel(binder.GetInstance<IEpisodeList>().Levels()[1]);
-            Assert.Equal(5, meta.LevelEnergyCost);
+            Assert.Equal(4, meta.LevelEnergyCost);
 
             refill(binder);
             EngineHost.Click("BuyButton");
@@ -111,7 +111,7 @@ namespace Tests
             EngineHost.Click("WatchAdButton");
             FyberCallback.OnAdFinished(new AdResult(AdFormat.REWARDED_VIDEO, "CLOSE_FINISHED"));
             EngineHost.Settle();
-            Assert.Equal(5, saved().Energy);
+            Assert.Equal(4, saved().Energy);
             Assert.False(open("EnergyRefillDialog"));
         }
     }

@@ -1,3 +1,6 @@
+using fertilizer.promise;
+using strange.extensions.promise.api;
+
 namespace Belvalio
 {
     /// <summary>
@@ -8,5 +11,13 @@ namespace Belvalio
         public void TryRegister()
         {
         } 
+
+        /// <summary>
+        /// Resolved at once, as there is nothing to register.
+        /// </summary>
+        public IPromise Ready
+        {
+            get { return PromiseUtil.Success(); }
+        }
     }
 }

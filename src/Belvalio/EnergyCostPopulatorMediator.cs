@@ -4,7 +4,6 @@ using UnityEngine;
 using Belvalio;
 using UnityEngine.UI;
 using fertilizer.sync;
-using Belvalio.Api;
 
 namespace Belvalio
 {

@@ -121,9 +121,10 @@ namespace Belvalio
 	}
 
 	/// <summary>
-	/// An event that gives a bonus while it runs: its offer, colours and energy cost modifier.
+	/// An event that gives a bonus while it runs: its offer, colours and energy cost modifier,
+	/// which multiplies the energy that a level costs, rounding up.
 	/// </summary>
-	public class BonusLiveEvent : LiveEvent, IBonusLiveEvent
+	public class BonusLiveEvent : LiveEvent, IBonusLiveEvent, IEnergyCostModifier
 	{
 		public BonusLiveEvent(JsonData data) : base(data)
 		{
@@ -146,6 +147,18 @@ namespace Belvalio
 		public ITextColor OfferColor { get; private set; }
 		public string Offer { get; private set; }
 		public Sprite Icon { get { return null; } }
+
+		public string EnergyModifierString { get { return Id + ": energy cost x" + EnergyCostModifier; } }
+
+		public int Modify(int energyCost)
+		{
+			return Mathf.CeilToInt(energyCost * EnergyCostModifier);
+		}
+
+		public float Modify(float energyRefillTimeLeft)
+		{
+			return energyRefillTimeLeft;
+		}
 	}
 
 	/// <summary>

@@ -3,7 +3,6 @@ using strange.extensions.mediation.impl;
 using fertilizer.analytics;
 using fertilizer.sync;
 using fertilizer.util;
-using Belvalio.GameActions;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 

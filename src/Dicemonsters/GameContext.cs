@@ -4,6 +4,7 @@ using Belvalio.Cheat;
 using judo;
 using fertilizer;
 using fertilizer.ads;
+using fertilizer.audio;
 using fertilizer.context;
 using fertilizer.io;
 using fertilizer.analytics;
@@ -52,25 +53,35 @@ namespace Dicemonsters
             mapLiveEvents();
             mapRewards();
             mapCheats();
+            injectionBinder.Bind<IAudioPlayer>().To<AudioPlayer>().ToSingleton().CrossContext();
+            mediationBinder.Bind<TextLocalizer>().To<TextLocalizerMediator>();
         }
 
         /// <summary>
-        /// The welcome dialog of each live event of the data that runs now, unless the player
-        /// has already seen it in its current period.
+        /// Once the meta screen is up: the live events of the data that run now start (a bonus
+        /// event's energy cost modifier applies), and each welcomes the player unless the player
+        /// has already seen it in its current period; then the notifications are registered.
         /// </summary>
-        public void Welcome()
+        public void MetaStarted()
         {
             var now = injectionBinder.GetInstance<IServerTime>().CurrentTime;
             var player = injectionBinder.GetInstance<ISyncable<Player>>().Data;
+            var metaRecorder = injectionBinder.GetInstance<IMetaRecorder>();
             var dispatcher = injectionBinder.GetInstance<IWelcomeDispatcher>();
             foreach (var liveEvent in injectionBinder.GetInstance<List<ILiveEvent>>().Where(e => e.GetStatus(now) == EventStatus.Active))
             {
+                if (liveEvent is IEnergyCostModifier)
+                {
+                    metaRecorder.EnergyCostModifiers.Add((IEnergyCostModifier)liveEvent);
+                }
+                injectionBinder.GetInstance<LiveEventSignal>().Dispatch(liveEvent, true);
                 var period = liveEvent.GetCurrentPeriod(now);
                 if (!player.Messages.Exists(m => m.Id == liveEvent.Id && m.Period == period))
                 {
                     dispatcher.Dispatch(liveEvent, period);
                 }
             }
+            injectionBinder.GetInstance<INotificationScheduler>().TryRegister();
         }
 
         private static IPromise<T> resolved<T>(T value)
@@ -156,6 +167,9 @@ namespace Dicemonsters
         {
             injectionBinder.Bind<IMetaRecorder>().To<MetaRecorder>().ToSingleton().CrossContext();
             var metaRecorder = injectionBinder.GetInstance<IMetaRecorder>();
+            // The meta screen opens on the level that the player has reached.
+            metaRecorder.SelectLevel(injectionBinder.GetInstance<IEpisodeList>().LevelByProgress(injectionBinder.GetInstance<ISyncable<Player>>().Data.Progression, true));
+            mediationBinder.Bind<PrelevelStrengthMeter>().To<PrelevelStrengthMeterMediator>();
             injectionBinder.Bind<Provider<SelectedLevel>>().ToValue((Provider<SelectedLevel>)(() => metaRecorder.SelectedLevel)).CrossContext();
             injectionBinder.Bind<IUnityLevelLoader>().To<UnityLevelLoader>().ToSingleton().CrossContext();
             injectionBinder.Bind<IServerTime>().To<ServerTime>().ToSingleton().CrossContext();
@@ -180,6 +194,10 @@ namespace Dicemonsters
             injectionBinder.Bind<List<ILiveEvent>>().ToValue(LiveEvent.Read(data("Settings/LiveEvents"))).CrossContext();
             injectionBinder.Bind<IPromise<IServerTime>>().ToValue(resolved(injectionBinder.GetInstance<IServerTime>())).CrossContext();
             injectionBinder.Bind<IWelcomeDispatcher>().To<WelcomeDispatcher>().ToSingleton().CrossContext();
+            injectionBinder.Bind<LiveEventSignal>().ToSingleton().CrossContext();
+            injectionBinder.Bind<EnergyCostChangeSignal>().ToSingleton().CrossContext();
+            injectionBinder.Bind<INotificationScheduler>().To<DummyNotificationScheduler>().ToSingleton().CrossContext();
+            mediationBinder.Bind<EnergyCostPopulator>().To<EnergyCostPopulatorMediator>();
             var dialogs = injectionBinder.GetInstance<DialogBinder>();
             dialogs.Bind<IWelcomeBonusDialog>("Dialogs/WelcomeBonusDialog");
             commandBinder.Bind<WelcomeBonusDialogSignal>().To<WelcomeBonusDialogCommand>();

@@ -54,12 +54,9 @@ namespace Dicemonsters
             context.Start();
         }
 
-        /// <summary>
-        /// Once the meta screen is up, the running live events welcome the player.
-        /// </summary>
         private void Start()
         {
-            ((GameContext)context).Welcome();
+            ((GameContext)context).MetaStarted();
         }
     }
 }

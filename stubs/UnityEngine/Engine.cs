@@ -345,6 +345,19 @@ namespace UnityEngine
         public Vector3 size;
     }
 
+    /// <summary>Plays nothing, as there is no sound device here; it records what it was asked to play.</summary>
+    public sealed class AudioSource : Behaviour
+    {
+        public readonly List<AudioClip> played = new List<AudioClip>();
+
+        public AudioClip clip { get; set; }
+
+        public void PlayDelayed(float delay)
+        {
+            played.Add(clip);
+        }
+    }
+
     public sealed class AudioClip : Object
     {
     }

@@ -565,7 +565,8 @@ namespace UnityEngine
             if (newParent != null)
             {
                 newParent.children.Add(this);
-                gameObject.isAsset = newParent.gameObject.isAsset;
+                // An object that a builder is making stays asleep until the builder is done.
+                gameObject.isAsset = newParent.gameObject.isAsset || EngineHost.IsBuilding(gameObject);
                 gameObject.sceneName = newParent.gameObject.sceneName;
             }
             else if (gameObject.sceneName == null)

@@ -2,7 +2,7 @@
 // a View finds its context when it wakes (the nearest context view up the hierarchy, else the
 // first running context); the context's mediation binder adds the mediators bound to the view's
 // type to its object, injects them (the view by its own types) before they wake, and forwards
-// the view's enable, disable and destroy.
+// the view's enable, disable and destroy. A view itself is injected when it wakes.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -195,6 +195,7 @@ namespace strange.extensions.mediation.impl
             List<IMediator> mediators;
             if (evt == MediationEvent.AWAKE)
             {
+                injectionBinder.Inject(view);
                 mediate(view);
             }
             else if (mediated.TryGetValue(view, out mediators))

@@ -14,7 +14,7 @@ namespace fertilizer.payments {
 
 		public class InitializeResultEvent : UnityEvent<bool> { }
 
-		public class DeferredPurchaseCompletedEvent : UnityEvent<Product> { }
+		public class DeferredPurchaseCompletedEvent : DeferredPurchaseCompleted { }
 
 		private readonly InitializeResultEvent onInitializeResult = new InitializeResultEvent();
 		private readonly DeferredPurchaseCompletedEvent onDeferredPurchaseCompleted = new DeferredPurchaseCompletedEvent();
