@@ -104,14 +104,4 @@ namespace Belvalio
 	public class RecipeHandle : PrefabHandle
 	{
 	}
-
-	/// <summary>
-	/// A span of numbers, from Min to Max.
-	/// </summary>
-	[Serializable]
-	public struct Range
-	{
-		public float Min;
-		public float Max;
-	}
 }

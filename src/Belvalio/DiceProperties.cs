@@ -1,4 +1,4 @@
-using System;
+using fertilizer;
 using fertilizer.io;
 using UnityEngine;
 

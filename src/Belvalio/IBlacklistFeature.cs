@@ -1,6 +1,5 @@
 using fertilizer;
 using fertilizer.livefeature;
-using fertilizer.serializer;
 using fertilizer.util;
 using UnityEngine;
 

@@ -1,6 +1,7 @@
 using UnityEngine;
 using fertilizer.io;
 using strange.extensions.promise.api;
+using fertilizer.unity;
 
 namespace Belvalio {
 	/// <summary>

@@ -3,8 +3,6 @@ using strange.extensions.promise.impl;
 using UnityEngine.Events;
 using UnityEngine;
 using fertilizer;
-using fertilizer.logger;
-using fertilizer.pool;
 
 namespace Belvalio
 {

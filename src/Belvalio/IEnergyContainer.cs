@@ -4,6 +4,7 @@ using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using fertilizer.io;
 using strange.extensions.promise.api;
+using fertilizer.unity;
 
 namespace Belvalio {
 	public interface IEnergyContainer : IHighlightable, IComponent {

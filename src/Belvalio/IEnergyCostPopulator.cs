@@ -1,11 +1,9 @@
 using UnityEngine;
 using fertilizer.unity;
 using strange.extensions.mediation.impl;
-using fertilizer.exception;
-using fertilizer.logger;
 using strange.extensions.command.api;
 using strange.extensions.command.impl;
-using fertilizer.resources;
+using strange.extensions.mediation.api;
 
 namespace Belvalio
 {

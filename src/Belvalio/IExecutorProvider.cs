@@ -1,6 +1,4 @@
 using fertilizer;
-using fertilizer.factory;
-using fertilizer.pathfinding;
 using fertilizer.unity;
 using strange.extensions.context.api;
 using strange.extensions.mediation.api;

@@ -1,4 +1,3 @@
-using Facebook.Unity;
 using fertilizer.unity;
 
 namespace Belvalio

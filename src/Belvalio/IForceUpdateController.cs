@@ -1,7 +1,5 @@
 using fertilizer;
 using fertilizer.io;
-using fertilizer.plugins;
-using fertilizer.resources;
 using strange.extensions.promise.api;
 using UnityEngine;
 

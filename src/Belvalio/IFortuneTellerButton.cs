@@ -3,11 +3,8 @@ using UnityEngine.UI;
 using strange.extensions.mediation.api;
 using fertilizer.unity;
 using fertilizer;
-using fertilizer.logger;
 using strange.extensions.command.api;
 using strange.extensions.command.impl;
-using fertilizer.exception;
-using fertilizer.exception.strange;
 
 namespace Belvalio
 {

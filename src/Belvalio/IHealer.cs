@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using strange.extensions.promise.api;
+using fertilizer.unity;
 
 namespace Belvalio {
   public interface IHealer {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using strange.extensions.dispatcher.eventdispatcher.api;
 using strange.framework.api;
 
 namespace Belvalio

@@ -1,5 +1,4 @@
 using System;
-using strange.extensions.pool.api;
 using UnityEngine;
 
 namespace fertilizer.timer {
