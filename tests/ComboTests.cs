@@ -1,7 +1,6 @@
 using System.Linq;
 using Belvalio;
 using fertilizer.context;
-using fertilizer.sync;
 using strange.extensions.injector.api;
 using UnityEngine;
 using Xunit;
@@ -12,11 +11,7 @@ namespace Tests
     {
         private static IInjectionBinder startLevel()
         {
-            var player = new Player();
-            player.Dice.Add(new Dice("Warrior", 2, true));
-            player.Dice.Add(new Dice("Wizard", 1, true));
-            new FileSyncable<Player>("player").Initialize(player);
-            Example.Program.Start();
+            startWith(new Dice("Warrior", 2, true), new Dice("Wizard", 1, true));
             EngineHost.Click("EndlessLevelButton");
             EngineHost.Settle();
             return GameContextView.ActiveSceneContext.injectionBinder;

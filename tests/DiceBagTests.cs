@@ -10,15 +10,6 @@ namespace Tests
 {
     public class DiceBagTests : EngineTest
     {
-        private static IInjectionBinder startWith(params Dice[] dice)
-        {
-            var player = new Player();
-            player.Dice.AddRange(dice);
-            new FileSyncable<Player>("player").Initialize(player);
-            Example.Program.Start();
-            return GameContextView.ActiveSceneContext.injectionBinder;
-        }
-
         private static DiceBagItem item(string name)
         {
             return GameObject.Find("DiceBag").GetComponent<DiceBag>().FindByName(name);

@@ -25,12 +25,7 @@ namespace Tests
         /// <summary>The program with a Warrior at level 2 and a Wizard, both selected, and a tap on the endless button.</summary>
         private static void startRun()
         {
-            var saved = new Player();
-            saved.Dice.Add(new Dice("Warrior", 2, true));
-            saved.Dice.Add(new Dice("Wizard", 1, true));
-            saved.Dice.Add(new Dice("Knight", 1, false));
-            new FileSyncable<Player>("player").Initialize(saved);
-            Example.Program.Start();
+            startWith(new Dice("Warrior", 2, true), new Dice("Wizard", 1, true), new Dice("Knight", 1, false));
             EngineHost.Click("EndlessLevelButton");
             EngineHost.Settle();
         }

@@ -13,19 +13,10 @@ namespace Tests
 {
     public class MetaViewTests : EngineTest
     {
-        private static IInjectionBinder start(params Dice[] dice)
-        {
-            var player = new Player();
-            player.Dice.AddRange(dice);
-            new FileSyncable<Player>("player").Initialize(player);
-            Example.Program.Start();
-            return GameContextView.ActiveSceneContext.injectionBinder;
-        }
-
         [Fact]
         public void TheStrengthMeterWeighsTheSelectedDiceAndThreeCommonOnesAgainstTheLevelsForce()
         {
-            var binder = start(new Dice("Warrior", 2, true), new Dice("Wizard", 3, false));
+            var binder = startWith(new Dice("Warrior", 2, true), new Dice("Wizard", 3, false));
             EngineHost.Settle();
             var fill = GameObject.Find("StrengthMeter").transform.Find("Fill");
             Assert.Equal(0.92f, fill.GetComponent<Image>().fillAmount, 3);
@@ -38,7 +29,7 @@ namespace Tests
         [Fact]
         public void TheEnergyCostFollowsTheSelectedLevelOnCostChangesAndOnBonusEventsWithAModifier()
         {
-            var binder = start();
+            var binder = startWith();
             Assert.Contains("MetaUICanvas/EndlessLevelButton/EnergyCost: 4", EngineHost.VisibleTexts());
             binder.GetInstance<IMetaRecorder>().SelectLevel(binder.GetInstance<IEpisodeList>().Levels()[4]);
             var plain = new BonusLiveEvent(JsonMapper.ToObject("{\"id\":\"plain\",\"title\":\"T\",\"description\":\"D\",\"start\":\"2020-01-01T00:00:00Z\",\"end\":\"2040-01-01T00:00:00Z\",\"offer\":\"x2\"}"));
@@ -55,7 +46,7 @@ namespace Tests
         [Fact]
         public void TheTextLocalizerWritesTheLanguagesTextInItsCaseMode()
         {
-            start();
+            startWith();
             Assert.Contains("MetaUICanvas/DiceBagTitle: Your dice", EngineHost.VisibleTexts());
             EngineHost.Build(() =>
             {
@@ -77,7 +68,7 @@ namespace Tests
         [Fact]
         public void AButtonSoundPlaysItsClipOnAClickAndNothingWithoutOne()
         {
-            start();
+            startWith();
             EngineHost.Build(() =>
             {
                 var silent = new GameObject("Silent", typeof(RectTransform));
