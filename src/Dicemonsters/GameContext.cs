@@ -167,8 +167,9 @@ namespace Dicemonsters
         {
             injectionBinder.Bind<IMetaRecorder>().To<MetaRecorder>().ToSingleton().CrossContext();
             var metaRecorder = injectionBinder.GetInstance<IMetaRecorder>();
-            // The meta screen opens on the level that the player has reached.
-            metaRecorder.SelectLevel(injectionBinder.GetInstance<IEpisodeList>().LevelByProgress(injectionBinder.GetInstance<ISyncable<Player>>().Data.Progression, true));
+            // The meta screen opens on the level that the player has reached, the last one after all.
+            var episodes = injectionBinder.GetInstance<IEpisodeList>();
+            metaRecorder.SelectLevel(episodes.LevelByProgress(injectionBinder.GetInstance<ISyncable<Player>>().Data.Progression, true) ?? episodes.Levels().Last());
             mediationBinder.Bind<PrelevelStrengthMeter>().To<PrelevelStrengthMeterMediator>();
             injectionBinder.Bind<Provider<SelectedLevel>>().ToValue((Provider<SelectedLevel>)(() => metaRecorder.SelectedLevel)).CrossContext();
             injectionBinder.Bind<IUnityLevelLoader>().To<UnityLevelLoader>().ToSingleton().CrossContext();
