@@ -24,7 +24,6 @@ namespace Belvalio
 	/// </summary>
 	public abstract class LevelEndDialogMediator<D> : DialogMediator<D> where D : LevelEndDialog
 	{
-		public const string MetaScene = "Meta";
 		public const string LoadingScene = "LoadingScreen";
 
 		[Inject] public ISyncable<Player> Player { get; set; }
@@ -52,7 +51,7 @@ namespace Belvalio
 			if (DefaultCloseSequence)
 			{
 				MetaRecorder.ResultOfLastLevel = Win ? LevelResult.Won : LevelResult.Lost;
-				LevelLoader.Load(MetaScene, false);
+				LevelLoader.Load(AppResumeController.FirstScene, false);
 			}
 		}
 

@@ -68,13 +68,14 @@ namespace Dicemonsters
             var player = injectionBinder.GetInstance<ISyncable<Player>>().Data;
             var metaRecorder = injectionBinder.GetInstance<IMetaRecorder>();
             var dispatcher = injectionBinder.GetInstance<IWelcomeDispatcher>();
+            var liveEventSignal = injectionBinder.GetInstance<LiveEventSignal>();
             foreach (var liveEvent in injectionBinder.GetInstance<List<ILiveEvent>>().Where(e => e.GetStatus(now) == EventStatus.Active))
             {
                 if (liveEvent is IEnergyCostModifier)
                 {
                     metaRecorder.EnergyCostModifiers.Add((IEnergyCostModifier)liveEvent);
                 }
-                injectionBinder.GetInstance<LiveEventSignal>().Dispatch(liveEvent, true);
+                liveEventSignal.Dispatch(liveEvent, true);
                 var period = liveEvent.GetCurrentPeriod(now);
                 if (!player.Messages.Exists(m => m.Id == liveEvent.Id && m.Period == period))
                 {

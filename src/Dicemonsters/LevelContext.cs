@@ -12,6 +12,7 @@ namespace Dicemonsters
     public class LevelContext : SceneContext
     {
         private readonly LevelContextView view;
+        private LevelParameters parameters;
 
         public LevelContext(LevelContextView view) : base(view)
         {
@@ -20,7 +21,7 @@ namespace Dicemonsters
 
         protected override void mapBindings()
         {
-            var parameters = (LevelParameters)injectionBinder.GetInstance<IMetaRecorder>().LevelParameters;
+            parameters = (LevelParameters)injectionBinder.GetInstance<IMetaRecorder>().LevelParameters;
             injectionBinder.Bind<IHealthBar>().ToValue(view.HealthBar);
             injectionBinder.Bind<SkillChargeIndicators>().ToValue(view.SkillChargeIndicators);
             injectionBinder.Bind<ILocksView>().ToValue(view.LocksView);
@@ -62,7 +63,6 @@ namespace Dicemonsters
         /// </summary>
         public override void Launch()
         {
-            var parameters = injectionBinder.GetInstance<IMetaRecorder>().LevelParameters;
             injectionBinder.GetInstance<ILevelChallenger>().Executable = parameters.Challenge;
             var recorder = injectionBinder.GetInstance<IGameRecorder>();
             recorder.Dice.AddRange(injectionBinder.GetInstance<IDiceBuilder>().CreateDiceInUse(parameters.DicePositioner));
