@@ -14,7 +14,7 @@ namespace Example
         public static void Register()
         {
             EngineHost.RegisterScene(Program.FirstScene, meta);
-            EngineHost.RegisterScene("LoadingScreen", () => text(canvas("LoadingCanvas"), "LoadingScreen", "Loading...").gameObject.AddComponent<LoadingScreen>());
+            EngineHost.RegisterScene("LoadingScreen", loadingScreen);
             EngineHost.RegisterScene("Level", level);
             EngineHost.RegisterResource("Features/EndlessLevelFeature", endlessLevelFeature);
             EngineHost.RegisterResource("Dialogs/EndlessLevelWinDialog", () => levelEndDialog<EndlessLevelWinDialog>("EndlessLevelWinDialog", "You won", "Exit"));
@@ -89,6 +89,15 @@ namespace Example
                 }
             }
             return container;
+        }
+
+        /// <summary>The loading screen: its canvas under the view that joins the running context.</summary>
+        private static void loadingScreen()
+        {
+            var context = new GameObject("LoadingScreenContext").AddComponent<SubSceneContextView>();
+            var canvas = Scenes.canvas("LoadingCanvas");
+            canvas.transform.SetParent(context.transform, false);
+            text(canvas, "LoadingScreen", "Loading...").gameObject.AddComponent<LoadingScreen>();
         }
 
         /// <summary>

@@ -6,7 +6,7 @@ namespace Belvalio
 	/// <summary>
 	/// The frame, title and buttons that every dialog shares.
 	/// </summary>
-	public class DialogBase : MonoBehaviour
+	public class DialogBase : MonoBehaviour, IDialogBase
 	{
 		[SerializeField] private Image frame;
 		[SerializeField] private Image fill;
@@ -16,6 +16,8 @@ namespace Belvalio
 		[SerializeField] private Button bottomButton;
 		[SerializeField] private Image bottomButtonImage;
 		[SerializeField] private Text bottomButtonText;
+		[SerializeField] private Effect hideEffect;
+		[SerializeField] private Effect showEffect;
 
 		public Image Frame { get { return frame; } }
 		public Image Fill { get { return fill; } }
@@ -25,6 +27,8 @@ namespace Belvalio
 		public Button BottomButton { get { return bottomButton; } }
 		public Image BottomButtonImage { get { return bottomButtonImage; } }
 		public Text BottomButtonText { get { return bottomButtonText; } }
+		public Effect HideEffect { get { return hideEffect; } }
+		public Effect ShowEffect { get { return showEffect; } }
 
 		public void SetParent(Transform parent)
 		{

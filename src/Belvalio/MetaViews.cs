@@ -45,7 +45,7 @@ namespace Belvalio
 	/// <summary>
 	/// A text that shows the language's text of its key, in its case mode.
 	/// </summary>
-	public class TextLocalizer : UnityComponent
+	public class TextLocalizer : UnityComponent, ITextLocalizer
 	{
 		public enum Mode
 		{
@@ -58,7 +58,7 @@ namespace Belvalio
 		[SerializeField] private string key;
 		[SerializeField] private Mode textMode;
 
-		public string Key { get { return key; } }
+		public string Key { get { return key; } set { key = value; } }
 		public Mode TextMode { get { return textMode; } }
 		public Text Text { get { return GetComponent<Text>(); } }
 	}

@@ -9,7 +9,7 @@ namespace Belvalio
 	/// <summary>
 	/// Resources and energy won.
 	/// </summary>
-	public class Reward
+	public class Reward : IReward
 	{
 		public Reward(GameResources resources, int energy)
 		{

@@ -1,5 +1,6 @@
 using Belvalio;
 using fertilizer.context;
+using strange.extensions.context.api;
 using UnityEngine;
 
 namespace Dicemonsters
@@ -24,11 +25,21 @@ namespace Dicemonsters
         public Transform DicePosition { get { return dicePosition; } }
         public Transform DialogLayer { get { return dialogLayer; } }
 
+        private IContext gameContext;
+
         private void Awake()
         {
+            gameContext = ActiveSceneContext;
             context = new LevelContext(this);
             ActiveSceneContext = context;
             context.Start();
+        }
+
+        protected override void OnDestroy()
+        {
+            // The level's scene is gone: the scenes loaded after it join the game's context again.
+            ActiveSceneContext = gameContext;
+            base.OnDestroy();
         }
     }
 }
