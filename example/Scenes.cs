@@ -195,10 +195,11 @@ namespace Example
             EngineHost.SetSerialized(bag, "diceItemPrefab", new fertilizer.io.PrefabHandle { Path = "UI/DiceBagItem" });
         }
 
-        /// <summary>A die's slot in the bag: where the die sits, its name and its level.</summary>
+        /// <summary>A die's slot in the bag: its button, where the die sits, its name and its level.</summary>
         private static GameObject diceBagItem()
         {
             var root = child(null, "DiceBagItem");
+            root.AddComponent<Button>();
             var item = root.AddComponent<DiceBagItem>();
             EngineHost.SetSerialized(item, "upgradeInfoPrefab", new fertilizer.io.PrefabHandle { Path = "UI/DiceLevelUpNotification" });
             child(root, "DicePosition");

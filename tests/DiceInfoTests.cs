@@ -75,6 +75,15 @@ namespace Tests
 
             EngineHost.Click("LevelUp");
             EngineHost.Settle();
+            player.Resources = new GameResources(10, 4, 100, 0);
+            EngineHost.Click("BottomButton");
+            EngineHost.Settle();
+            Assert.Equal(2, player.Find("Warrior").Level);
+            Assert.Equal(new GameResources(10, 4, 100, 0).ToString(), player.Resources.ToString());
+
+            player.Resources = new GameResources(10, 4, 500, 0);
+            EngineHost.Click("LevelUp");
+            EngineHost.Settle();
             EngineHost.Click("BottomButton");
             EngineHost.Settle();
             Assert.Equal(3, player.Find("Warrior").Level);

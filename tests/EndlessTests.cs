@@ -80,7 +80,7 @@ namespace Tests
         [Fact]
         public void ARunScoresTenALevelLessTenARestartPlusKillsAndRanksByLevelsThenKills()
         {
-            var run = new EndlessLevelProgress { MonstersKilled = 7, Restarts = 2, Checkpoint = true };
+            var run = new EndlessLevelProgress { Health = 12, MonstersKilled = 7, Restarts = 2, Checkpoint = true };
             Enumerable.Range(0, 5).ToList().ForEach(run.Play);
             Assert.Equal(37, run.Score);
 
@@ -88,7 +88,7 @@ namespace Tests
             best.Copy(run);
             Assert.Equal(run.LevelsPlayed, best.LevelsPlayed);
             Assert.NotSame(run.LevelsPlayed, best.LevelsPlayed);
-            Assert.True(best.Checkpoint);
+            Assert.True(best.Equals(run));
             Assert.True(best == run);
             run.MonstersKilled++;
             Assert.True(run > best);

@@ -81,6 +81,7 @@ namespace Tests
             Assert.True(first.activeInHierarchy);
 
             asset.Dispose();
+            Assert.DoesNotContain(EngineHost.Log, line => line.StartsWith("Error"));
             Assert.Null(asset.getInstance());
             Assert.Contains(EngineHost.Log, line => line.StartsWith("Warning: Asset<UnityEngine.GameObject>: Trying to instantiate"));
         }

@@ -104,6 +104,8 @@ namespace Tests
             FyberCallback.OnAdFinished(new AdResult(AdFormat.REWARDED_VIDEO, "CLOSE_ABORTED"));
             EngineHost.Settle();
             Assert.Equal(1, binder.GetInstance<ISyncable<Player>>().Data.Energy);
+            FyberCallback.OnRequestFail(new RequestError("No fill {code: 204}"));
+            Assert.Contains("Warning: [FyberAds] - Failure: No fill {code: 204}", EngineHost.TakeLog());
 
             EngineHost.Click("BottomButton");
             FyberCallback.OnAdAvailable(new Ad(AdFormat.REWARDED_VIDEO));

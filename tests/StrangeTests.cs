@@ -125,6 +125,13 @@ namespace Tests
             high.Dispatch(2);
             EngineHost.Frame();
             Assert.True(waiter.Done);
+
+            var failed = new Promise<int>();
+            waiter.Done = false;
+            waiter.StartCoroutine(waiter.Wait(failed));
+            failed.ReportFail(new System.Exception("lost"));
+            EngineHost.RunFrames(3);
+            Assert.True(waiter.Done);
         }
 
         [Fact]

@@ -46,10 +46,6 @@ namespace Belvalio
 			View.OnStateChange -= onStateChange;
 		}
 
-		protected virtual void OnEnable()
-		{
-		}
-
 		public IPromise OnPreOpen(bool reshow)
 		{
 			if (!reshow)

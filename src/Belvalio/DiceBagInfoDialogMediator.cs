@@ -86,7 +86,7 @@ namespace Belvalio
 
 		#region mediator methods
 
-		protected override void OnEnable()
+		public override void OnEnabled()
 		{
 			HardCurrencyPriceSettings.Then(delegate(IHardCurrencyPriceSettings settings) { goldAvailableToPurchase = settings.DirectPurchaseGoldPack.Gold; });
 
@@ -100,7 +100,7 @@ namespace Belvalio
 			// init values
 			DiceLevelChanged.AddListener(onDiceLevelChanged);
 			// A gold purchase closes and reopens this object, so the level-up animation is only
-			// played here once OnEnable runs again. The flag is cleared right after so a later
+			// played here once OnEnabled runs again. The flag is cleared right after so a later
 			// reopen shows plain values.
 			if (levelUpAnimationScheduled)
 				onDiceLevelChanged();
@@ -115,7 +115,7 @@ namespace Belvalio
 			if (!returnFromMissingResourcesDialog)
 			{
 				DiceBagInfoStateSignal.Dispatch(true);
-				base.OnEnable();
+				base.OnEnabled();
 			}
 
 			// The fly-in animation only runs on a fresh open. After a return, the die is already
@@ -231,11 +231,9 @@ namespace Belvalio
 
 		private void upgradeWithGold(GameResources totalCost, bool useGold)
 		{
-			if (useGold)
+			// The upgrade runs only when the player confirms gold use and the cost is paid.
+			if (useGold && Inventory.Consume(totalCost, ResourceSink.LEVELUP, Player.Find(View.DiceView.Name)))
 			{
-				// The result of Consume is not checked here, so the upgrade runs after the player
-				// confirms gold use.
-				Inventory.Consume(totalCost, ResourceSink.LEVELUP, Player.Find(View.DiceView.Name));
 				doUpgrade(View.DiceView);
 				// Set after doUpgrade, whose level-changed dispatch finds no listener while this
 				// object is inactive. The animation is played on re-enable instead.
@@ -547,9 +545,10 @@ namespace Belvalio
 			// instantiate particles
 			if (View.DiceView.ChargedParticles == null)
 				View.DiceView.ChargedParticles = Instantiate(View.DiceView.GlowParticles);
-			// The particles go on the Effect layer, and setLayerRecursively skips them, so later
-			// UI or Dice layer changes leave them alone.
-			setLayerRecursively(View.DiceView.ChargedParticles.gameObject, LayerMask.NameToLayer("Effect"));
+			// The particles go on the Effect layer here, and setLayerRecursively skips them, so
+			// later UI or Dice layer changes leave them alone.
+			foreach (Transform t in View.DiceView.ChargedParticles.GetComponentsInChildren<Transform>(true))
+				t.gameObject.layer = LayerMask.NameToLayer("Effect");
 
 			setEmission(View.DiceView.ChargedParticles, true);
 		}

@@ -106,8 +106,10 @@ namespace Belvalio
 				if (button == null)
 				{
 					button = gameObject.AddComponent<Button>();
-					button.onClick.AddListener(Clicked);
 				}
+				// Removed first, as refreshDice runs again for an owned die.
+				button.onClick.RemoveListener(Clicked);
+				button.onClick.AddListener(Clicked);
 
 				InitValues();
 				DiceLevelChanged.AddListener(InitValues);

@@ -124,6 +124,7 @@ namespace Belvalio{
 		public void Copy(EndlessLevelProgress other){
 			this.Reset ();
 			levelsPlayed.AddRange (other.levelsPlayed);
+			health = other.health;
 			monstersKilled = other.monstersKilled;
 			rolls = other.rolls;
 			diceInUse.AddRange (other.diceInUse);

@@ -27,7 +27,7 @@ namespace Belvalio
         /// Listeners are added here and removed in OnDisabled, so they stay paired. The cost is
         /// refreshed right away because changes made while disabled were not heard.
         /// </summary>
-        void OnEnable()
+        public override void OnEnabled()
         {
             UpdateCost();
             EneryCostChangeSignal.AddListener(UpdateCost);

@@ -25,7 +25,7 @@ namespace Belvalio
 		[Inject]
 		public IAvailableDice AvailableDice { get; set; }
 
-		void OnEnable()
+		public override void OnEnabled()
 		{
 			// Subscribes, then recalculates now so the gauge is right at once when shown.
 			Player.Data.DiceChange += UpdateStrength;

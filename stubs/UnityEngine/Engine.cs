@@ -86,9 +86,17 @@ namespace UnityEngine
             return systemTypeInstance.IsInstanceOfType(asset) ? asset : null;
         }
 
-        /// <summary>Forgets the loaded asset; the next Load makes it anew.</summary>
+        /// <summary>
+        /// Forgets the loaded asset; the next Load makes it anew. As in the engine, a game object
+        /// or a component (a prefab) is refused with an error: it goes only with the unused assets.
+        /// </summary>
         public static void UnloadAsset(Object assetToUnload)
         {
+            if (assetToUnload is GameObject || assetToUnload is Component)
+            {
+                Debug.LogError("UnloadAsset unloads single assets only, not game objects or components.");
+                return;
+            }
             EngineHost.UnloadResource(assetToUnload);
         }
 

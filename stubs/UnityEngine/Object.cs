@@ -218,11 +218,6 @@ namespace UnityEngine
 
         public Component AddComponent(Type componentType)
         {
-            return addComponent(componentType, null);
-        }
-
-        internal Component addComponent(Type componentType, Action<Component> prepare)
-        {
             if (componentType == typeof(RectTransform) || componentType == typeof(Transform))
             {
                 if (!(objectTransform is RectTransform) && componentType == typeof(RectTransform))
@@ -238,10 +233,6 @@ namespace UnityEngine
             var component = (Component)Activator.CreateInstance(componentType, true);
             component.attach(this);
             components.Add(component);
-            if (prepare != null)
-            {
-                prepare(component);
-            }
             if (activeInHierarchy)
             {
                 var behaviour = component as MonoBehaviour;

@@ -1,8 +1,9 @@
 // Stand-in for StrangeIoC's mediation (strange.extensions.mediation), written from its callers:
 // a View finds its context when it wakes (the nearest context view up the hierarchy, else the
 // first running context); the context's mediation binder adds the mediators bound to the view's
-// type to its object, injects them (the view by its own types) before they wake, and forwards
-// the view's enable, disable and destroy. A view itself is injected when it wakes.
+// type to its object, then injects them (the view by its own types): as in the engine, a
+// mediator added to an active object has woken (Awake, OnEnable) before that. It forwards the
+// view's enable, disable and destroy. A view itself is injected when it wakes.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -241,7 +242,8 @@ namespace strange.extensions.mediation.impl
             mediated[view] = mediators;
             foreach (var mediatorType in binding.mediators)
             {
-                var mediator = (IMediator)EngineHost.AddComponent(gameObject, mediatorType, component => injectionBinder.Inject(component, types, values));
+                var mediator = (IMediator)gameObject.AddComponent(mediatorType);
+                injectionBinder.Inject(mediator, types, values);
                 mediators.Add(mediator);
                 mediator.PreRegister();
                 mediator.OnRegister();

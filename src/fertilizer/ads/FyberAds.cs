@@ -152,7 +152,8 @@ namespace fertilizer.ads
 
         private void reportAdFailure(string message, params object[] args)
         {
-            Log.Warning("[FyberAds] - Failure: " + string.Format(message, args));
+            // Only a message with arguments is a format: the plug-in's own texts may hold braces.
+            Log.Warning("[FyberAds] - Failure: " + (args.Length > 0 ? string.Format(message, args) : message));
             if (promise != null)
             {
                 promise.ReportFail(new AdShowException(message));

@@ -17,7 +17,7 @@ namespace fertilizer.io
             {
                 Log.Error("Asset<" + typeof (T) + ">: Resource '" + path + "' not found.");
             }
-            else if (asset.GetType() != typeof (T))
+            else if (!(asset is T))
             {
                 Log.Error("Asset<" + typeof (T) + ">: Resource '" + path + "' is not of the correct type.");
                 asset = null;
@@ -41,7 +41,16 @@ namespace fertilizer.io
         {
             if (releaseOnDispose && asset != null)
             {
-                Resources.UnloadAsset(asset);
+                // A prefab can't be unloaded by itself: dropped here, it goes with the unused assets.
+                if (asset is GameObject)
+                {
+                    asset = null;
+                    Resources.UnloadUnusedAssets();
+                }
+                else
+                {
+                    Resources.UnloadAsset(asset);
+                }
             }
 
             // Cleared even when not released, so a second Dispose does nothing.

@@ -19,8 +19,11 @@ namespace fertilizer.io {
 			get { return Asset != null; }
 		}
 
+		/// <summary>
+		/// A prefab is only dropped: it goes with the unused assets (UnloadUnused).
+		/// </summary>
 		public void Unload() {
-			if (Asset != null) {
+			if (Asset != null && !(Asset is GameObject)) {
 				Resources.UnloadAsset(Asset);
 			}
 			Asset = null;

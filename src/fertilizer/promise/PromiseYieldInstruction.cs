@@ -17,9 +17,9 @@ namespace fertilizer.promise {
 
 		public override bool keepWaiting {
 			get {
-				// The || short-circuits, so resultAllowsBreak runs only after the promise is
-				// fulfilled, and the coroutine waits until both hold.
-				return this.promise.State != PromiseState.Fulfilled || !resultAllowsBreak();
+				// The coroutine waits while the promise is pending. A failed promise ends the wait;
+				// a fulfilled one ends it once resultAllowsBreak holds too.
+				return this.promise.State == PromiseState.Pending || (this.promise.State == PromiseState.Fulfilled && !resultAllowsBreak());
 			}
 		}
 		

@@ -176,10 +176,17 @@ namespace fertilizer.ui
                     enabled = false;
                 }
             }
-            else if (!Application.isEditor && mode == AdjustMode.Update)
+            else if (mode == AdjustMode.Update)
             {
                 StartCoroutine(autoAdjust());
             }
+        }
+
+        private void OnDisable()
+        {
+            // Disabling does not stop coroutines, so the adjust loop is stopped here; OnEnable
+            // starts it again.
+            StopAllCoroutines();
         }
 
         /// <summary>
