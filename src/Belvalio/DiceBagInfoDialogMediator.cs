@@ -455,9 +455,9 @@ namespace Belvalio
 
 			View.SkillCharge.text = (dice.Skill.Charge - dice.SkillLevel.ReduceFullCharge).ToString();
 
-			int pre = dice.SkillLevel.IntialCharge;
-			View.StartChargeAmount.text = pre.ToString();
-			View.StartCharge.gameObject.SetActive(pre > 0);
+			int initialCharge = dice.SkillLevel.InitialCharge;
+			View.StartChargeAmount.text = initialCharge.ToString();
+			View.StartCharge.gameObject.SetActive(initialCharge > 0);
 			
 			IAutoElementSize[] autoElementSizes = View.GetComponentsInChildren<IAutoElementSize>();
 			for (int i = 0; i < autoElementSizes.Length; i++)

@@ -49,10 +49,10 @@ namespace Belvalio
 			// A level-up notification is attached only to dice that have more than one level.
 			if (View.Dice.Progression.Levels.Count > 1)
 			{
-				DiceLevelUpNotification upgrProgress = ResourceManager.LoadPrefab(View.UpgradeInfoPrefab).Get<DiceLevelUpNotification>();
-				upgrProgress.gameObject.transform.SetParent(View.Level.transform, false);
-				upgrProgress.Transform.LocalScale = Vector3.one;
-				upgrProgress.Dice = View.Dice;
+				DiceLevelUpNotification levelUpNotification = ResourceManager.LoadPrefab(View.UpgradeInfoPrefab).Get<DiceLevelUpNotification>();
+				levelUpNotification.gameObject.transform.SetParent(View.Level.transform, false);
+				levelUpNotification.Transform.LocalScale = Vector3.one;
+				levelUpNotification.Dice = View.Dice;
 			}
 		}
 
@@ -125,10 +125,10 @@ namespace Belvalio
 
 		private void Clicked()
 		{
-			DiceBagInfoSignal.Dispatch(View.Dice, returnDicetoDicePosition);
+			DiceBagInfoSignal.Dispatch(View.Dice, returnDiceToDicePosition);
 		}
 
-		private void returnDicetoDicePosition(IDiceView dv)
+		private void returnDiceToDicePosition(IDiceView dv)
 		{
 			// Called when the dialog closes. It takes back the die the dialog had reparented and
 			// animates it to scale 100, down from the dialog's 150.

@@ -7,17 +7,17 @@ namespace Belvalio {
 		[Inject] public OccupantDestroyedSignal OccupantDestroyed { get; set; }
 		[Inject] public IGameRecorder GameRecorder { get; set; }
 
-		private int monstersSkilled = 0;
+		private int monstersKilled = 0;
 		
 		public override void OnRegister() {
 			base.OnRegister();
 			
 			OccupantDestroyed.AddListener(occ => {
 				if (occ is IMonsterView && !(occ as IMonsterView).IgnoreLevelEnd) {
-					monstersSkilled++;
+					monstersKilled++;
 					// The live score is the saved run total plus kills in this level. Monsters
 					// flagged IgnoreLevelEnd don't count.
-					UpdateScore(monstersSkilled);
+					UpdateScore(monstersKilled);
 				}
 			});
 

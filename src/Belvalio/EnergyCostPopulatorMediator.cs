@@ -16,7 +16,7 @@ namespace Belvalio
         public LiveEventSignal LiveEventSignal { get; set; }
 
 		[Inject]
-		public EnergyCostChangeSignal EneryCostChangeSignal { get; set; }
+		public EnergyCostChangeSignal EnergyCostChangeSignal { get; set; }
 
         public override void OnRegister()
         {
@@ -30,7 +30,7 @@ namespace Belvalio
         public override void OnEnabled()
         {
             UpdateCost();
-            EneryCostChangeSignal.AddListener(UpdateCost);
+            EnergyCostChangeSignal.AddListener(UpdateCost);
             LiveEventSignal.AddListener(OnLiveEvent);
         }
 
@@ -38,7 +38,7 @@ namespace Belvalio
         {
             base.OnDisabled();
             LiveEventSignal.RemoveListener(OnLiveEvent);
-            EneryCostChangeSignal.RemoveListener(UpdateCost);
+            EnergyCostChangeSignal.RemoveListener(UpdateCost);
         }
 
         void OnLiveEvent(ILiveEvent liveEvent, bool active)

@@ -5,8 +5,8 @@ namespace Belvalio
     /// </summary>
     public interface IAttributeBonusAbility : IPassiveAbility
     {
-        float AttackMultipler { get; }
-        float HealhtMultipler { get; }
-        float DefenceMultipler { get; }
+        float AttackMultiplier { get; }
+        float HealthMultiplier { get; }
+        float DefenceMultiplier { get; }
     }
 }

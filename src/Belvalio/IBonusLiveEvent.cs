@@ -8,7 +8,7 @@ namespace Belvalio
 		/// <summary>
 		/// Tells how EnergyCostModifier is applied to energy costs for this event.
 		/// </summary>
-		EnergyModifierType EenergyModifierType { get; }
+		EnergyModifierType EnergyModifierType { get; }
 		UnityEngine.Color LightningColor { get; }
 		UnityEngine.Color GlowColor { get; }
 		UnityEngine.Color ImageColor { get; }

@@ -8,7 +8,7 @@ namespace Belvalio
 
         IEffect ActivateEffect { get; }
 
-        int IntialCharge { get; }
+        int InitialCharge { get; }
 
         /// <summary>
         /// Amount subtracted from the skill's full charge at this level.

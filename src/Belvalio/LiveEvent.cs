@@ -140,7 +140,7 @@ namespace Belvalio
 		public RewardModifiers Modifiers { get { return null; } }
 		public List<DiceHandle> RequireDice { get; private set; }
 		public float EnergyCostModifier { get; private set; }
-		public EnergyModifierType EenergyModifierType { get { return EnergyModifierType.Cost; } }
+		public EnergyModifierType EnergyModifierType { get { return EnergyModifierType.Cost; } }
 		public Color LightningColor { get; private set; }
 		public Color GlowColor { get; private set; }
 		public Color ImageColor { get; private set; }

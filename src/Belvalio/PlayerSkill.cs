@@ -63,7 +63,7 @@ namespace Belvalio
 		}
 
 		public IEffect ActivateEffect { get { return null; } }
-		public int IntialCharge { get { return initialCharge; } }
+		public int InitialCharge { get { return initialCharge; } }
 		public int ReduceFullCharge { get { return reduceFullCharge; } }
 
 		/// <summary>
