@@ -60,7 +60,7 @@ namespace Belvalio
 
 		public ITileOccupantView ReplaceFor(ITileOccupantView occupant, Coordinate coord)
 		{
-			var replacement = ReplaceFor((ITileOccupantSettings)occupant);
+			var replacement = ReplaceFor(occupant);
 			return replacement == null ? occupant : occupantCreator.Create(replacement, coord);
 		}
 	}

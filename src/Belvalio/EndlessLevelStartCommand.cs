@@ -9,8 +9,6 @@ namespace Belvalio {
 		public override void Execute() {
 			base.Execute();
 
-			LevelMeta meta = MetaRecorder.SelectedLevel.LevelMeta;
-
 			var player = Player.Data;
 			EndlessLevelProgress progress = player.EndlessLevel;
 

@@ -37,7 +37,7 @@ namespace Belvalio
             int actionDiamondPrice = ResourcePriceSettings().EnergyFillPrice;
             GameResources price = new GameResources(0, actionDiamondPrice);
             // reduce diamonds
-            var success = InventoryController.Consume(price, ResourceSink.FILLENERGY, (IEpisode)null, null);
+            InventoryController.Consume(price, ResourceSink.FILLENERGY, (IEpisode)null, null);
             Diamonds.Change(-actionDiamondPrice);
             // Tops energy up to exactly the maximum, e.g. max 30 and energy 12 adds 18.
             int requestValue = Player.Data.MaxEnergy - Player.Data.Energy;

@@ -34,7 +34,7 @@ namespace Belvalio
             List<CheatMiniTextButton<int>> mods = new List<CheatMiniTextButton<int>>();
             foreach (int value in values)
             {
-                mods.Add(new CheatMiniTextButton<int>((value).ToString(), changeResource, value, true, false));
+                mods.Add(new CheatMiniTextButton<int>(value.ToString(), changeResource, value, true, false));
             }
             CheatDialog.Dispatch(gameObject.name, new List<ICheatItem> { new CheatButtonGroup<CheatMiniTextButton<int>, int>("Mods", mods) }, () => Player.SaveNow());
         }

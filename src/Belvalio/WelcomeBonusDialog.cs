@@ -28,8 +28,7 @@ namespace Belvalio
 		/// </summary>
 		protected override void UpdateEventColors()
 		{
-			// Event is already typed, so this cast cannot change the result.
-			IBonusLiveEvent e = Event as IBonusLiveEvent;
+			IBonusLiveEvent e = Event;
 			bonusAmount.SetShadowAndOutline(e.OfferColor);
 			glow.color = e.GlowColor;
 			foreach (Image lightning in lightnings.GetComponentsInChildren<Image>())

@@ -92,7 +92,7 @@ namespace Belvalio.Cheat
             builder.Append("\nENERGY MODIFIERS\n");
             foreach (var modifier in MetaRecorder.EnergyCostModifiers)
             {
-                builder.Append((modifier.EnergyModifierString)).Append("\n");
+                builder.Append(modifier.EnergyModifierString).Append("\n");
             }
 
             buttons.Add(new CheatText(builder.ToString(), true));
