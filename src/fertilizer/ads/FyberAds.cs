@@ -19,7 +19,7 @@ namespace fertilizer.ads
         }
 
         [PostConstruct]
-        public void PostContruct()
+        public void PostConstruct()
         {
             FyberCallback.NativeError   += onNativeExceptionReceivedFromSDK;
             FyberCallback.AdAvailable   += onAdAvailable;

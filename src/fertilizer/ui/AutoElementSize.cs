@@ -46,9 +46,9 @@ namespace fertilizer.ui
             }
 
             ILayoutElement layoutElement;
-            LayoutElement layElem;
+            LayoutElement target;
 
-            getComponents(out layoutElement, out layElem);
+            getComponents(out layoutElement, out target);
             if(layoutElement == null)
             {
                 return false;
@@ -57,7 +57,7 @@ namespace fertilizer.ui
             if (Application.isPlaying)
             {
                 cachedSource = layoutElement;
-                cachedTarget = layElem;
+                cachedTarget = target;
             }
 
             return true;

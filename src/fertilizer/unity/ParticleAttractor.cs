@@ -127,7 +127,7 @@ namespace fertilizer.unity
                 particleSystem.SetParticles(uncaughtParticles.ToArray(), uncaughtParticles.Count);
                 yield return null;
             }
-            while ((Is.NotNull(particleSystem)) && endCondition(particleSystem));
+            while (Is.NotNull(particleSystem) && endCondition(particleSystem));
 
             if (Is.NotNull(particleSystem) && destroyOnComplete)
             {
